@@ -77,7 +77,6 @@ namespace DalmeNo
 
         System.Net.WebSockets.ClientWebSocket webSocket = new System.Net.WebSockets.ClientWebSocket();
 
-        bool _toolTipEnabled = true;
 
         String BEFORE_ORDER = "";
 

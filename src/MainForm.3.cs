@@ -443,7 +443,7 @@ namespace DalmeNo
                 // redirect it.
                 var ws = webSocket;  // 이후부터는 로컬 변수로 고정
                 Console.WriteLine("🔗 Upbit WebSocket 서버 연결 시도 중...");
-                await ws.ConnectAsync(new Uri("wss://api.upbit.com/websocket/v1"), System.Threading.CancellationToken.None);
+                await ws.ConnectAsync(new Uri(Constants.UPBIT_WS_URL), System.Threading.CancellationToken.None);
                 Console.WriteLine("✅ WebSocket 연결 완료");
 
                 if (ws.State == System.Net.WebSockets.WebSocketState.Open)

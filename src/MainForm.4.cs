@@ -6,7 +6,6 @@ using RestSharp;
 using System.Drawing.Printing;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
-using UpbitModel;
 using System.Net.WebSockets;
 
 namespace DalmeNo

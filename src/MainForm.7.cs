@@ -129,8 +129,8 @@ namespace DalmeNo
                 _tokenVisible = _chatIdVisible = false;
                 // The prefix and suffix arguments set how many characters of the key stay readable
                 // in the masked text box.
-                ApplyKeyMask(telegramTokenTextBox, btnViewToken, _tokenValue, false, prefix: 10);
-                ApplyKeyMask(telegramChatIdTextBox, btnViewChatId, _chatIdValue, false, suffix: 4);
+                ApplyKeyMask(telegramTokenTextBox, btnViewToken, _tokenValue, false, showStart: 10);
+                ApplyKeyMask(telegramChatIdTextBox, btnViewChatId, _chatIdValue, false, showEnd: 4);
 
                 // The tooltip setting drives three things: whether tooltips are active, the
                 // toggle's label, and its border style. A blue 2-pixel border means ON and a grey
@@ -178,7 +178,7 @@ namespace DalmeNo
                     _secretKeyValue = configModel.upbitSecretKeyTextBox ?? "";
                 }
                 _accessKeyVisible = _secretKeyVisible = false;
-                ApplyKeyMask(upbitAccessKeyTextBox, btnViewAccessKey, _accessKeyValue, false, prefix: 8);
+                ApplyKeyMask(upbitAccessKeyTextBox, btnViewAccessKey, _accessKeyValue, false, showStart: 8);
                 ApplyKeyMask(upbitSecretKeyTextBox, btnViewSecretKey, _secretKeyValue, false);
 
                 // When the config has no approve key, the value stored in the registry under
@@ -192,7 +192,7 @@ namespace DalmeNo
                     if (!string.IsNullOrEmpty(regKey)) _approveKeyValue = regKey;
                 }
                 _approveKeyVisible = false;
-                ApplyKeyMask(approveKeyTextBox, btnViewApproveKey, _approveKeyValue, false, prefix: 3);
+                ApplyKeyMask(approveKeyTextBox, btnViewApproveKey, _approveKeyValue, false, showStart: 3);
 
                 buyItemUseCheckBox.Checked = Convert.ToBoolean(configModel.buyItemUseCheckBox);
 
@@ -484,7 +484,7 @@ namespace DalmeNo
                             new KeyValuePair<string, string>("chat_id", _chatIdValue),
                             new KeyValuePair<string, string>("text", message)
                         });
-                    string telegramSendUrl = "https://api.telegram.org/bot" + _tokenValue + "/sendMessage";
+                    string telegramSendUrl = Constants.TELEGRAM_API_URL + "/bot" + _tokenValue + "/sendMessage";
 
                     using (var client = new HttpClient())
                     {
@@ -621,10 +621,10 @@ namespace DalmeNo
                         string order_no = outstandingDataGridView["미체결_주문번호", i].Value.ToString();
 
                         decimal orderQty = decimal.Parse(order_qty);
-                        // The cancel request is routed through sellOrder with the cancel type,
-                        // passing the unfilled quantity and the original order price. A result of
-                        // 0 again means success.
-                        int resultVal = sellOrder("매수취소", itemCode, orderQty, long.Parse(order_price));
+                        // The pending buy is cancelled by its order number, with the unfilled
+                        // quantity and the order price for the history row. A result of 0 again
+                        // means success.
+                        int resultVal = cancelOrder(order_no, "매수취소", itemCode, orderQty, double.Parse(order_price));
                         if (resultVal == 0)
                         {
                             CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");

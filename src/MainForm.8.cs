@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
-using Scripts;
 using Newtonsoft.Json;
-using Api;
-using ModelNS;
 using System.Web.Script.Serialization;
 using System.Net.Http;
 using System.Web;
 using System.Security.Cryptography;
 using static DalmeNo.UpbitModel;
-using static DalmeNo.MangoModel;
 using System.Diagnostics;
 
 namespace DalmeNo
@@ -292,8 +288,6 @@ namespace DalmeNo
         private bool isSearchFuture = true;
         private bool isAuth = true;
         private bool isAuth2 = true;
-        private bool isAllSell = true;
-        private bool isTrading = false;
         private void timer1_Tick(object sender, EventArgs e)
         {
             string currDate = DateTime.Now.ToString("MM-dd(ddd) HH:mm:ss");

@@ -1,18 +1,3 @@
-using Bithumb.API;
-using EX_API_Server_Proxy;
-using EXM.API;
-using EXM.BITMAX_;
-using EXM.Exchange;
-using EXM.OKX;
-using EXM.OKX.Response;
-using EXM.Struct;
-using MangoTrading.Form;
-using MangoTrading.Form.Signal;
-using MangoTrading.Root;
-using MangoTrading.Root.Type;
-using MangoTrading.XrayLog;
-using MetroFramework;
-using MetroFramework.Controls;
 using Newtonsoft.Json;
 using NetTrader.Indicator;
 using System.Collections.Generic;
@@ -20,7 +5,6 @@ using System.Management;
 using System.Net.Http;
 using System.Web;
 using System.Windows.Forms;
-using WindowsFormsApp1;
 
 namespace DalmeNo
 {

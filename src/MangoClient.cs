@@ -26,7 +26,7 @@ namespace DalmeNo
             if (_running) return;
             _running = true;
             _cts = new CancellationTokenSource();
-            string serverUri = $"wss://ws.signalhub.example?token={approveKey}";
+            string serverUri = $"{Constants.RELAY_WS_URL}?token={approveKey}";
             while (_running)
             {
                 if (IsConnected)
