@@ -12,6 +12,7 @@ namespace DalmeNo
     {
         public const string PROGRAM_ALIAS = "DalmeNo 업비트 자동매매";
         public const string PROGRAM_ID = "DALMENO_UPBIT";
+        public const string APP_VERSION = "1.0.8";
 
         // 외부 서버 주소
         public static readonly string UPBIT_API_URL = Setting("DALMENO_UPBIT_API_URL", "https://api.upbit.com");

@@ -902,6 +902,90 @@ namespace DalmeNo
 
             requestCheckApproveKey(content);
         }
+
+        // 인증서버에 인증키 확인 요청 (화면이 멈추지 않도록 비동기)
+        private async void requestCheckApproveKey(FormUrlEncodedContent content)
+        {
+            string message;
+            try
+            {
+                string approveKey = _approveKeyValue;
+                using (var client = new HttpClient())
+                {
+                    client.Timeout = TimeSpan.FromSeconds(10);
+                    using (var response = await client.PostAsync(Constants.LICENSE_URL, content))
+                    {
+                        var result = Newtonsoft.Json.Linq.JObject.Parse(await response.Content.ReadAsStringAsync());
+                        message = (string)result["message"] ?? "";
+                        // 승인된 경우에만 회원정보와 기간을 채운다.
+                        if ("success".Equals((string)result["result"]))
+                        {
+                            USER_MEMBER.approveKey = approveKey;
+                            periodStartLabel.Text = (string)result["startDate"];
+                            periodEndLabel.Text = (string)result["endDate"];
+                            periodTermLabel.Text = (string)result["term"];
+                            periodApproveLabel.Text = (string)result["status"];
+                            approveDescLabel.Text = message;
+                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
+                            CommonFunction.WriteMessage(messagTextBox, "인증키가 확인되었습니다.");
+                            return;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                message = "인증서버에 연결할 수 없습니다. " + ex.Message;
+            }
+            periodStartLabel.Text = "-";
+            periodEndLabel.Text = "-";
+            periodTermLabel.Text = "-";
+            periodApproveLabel.Text = "미승인";
+            approveDescLabel.Text = message;
+            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(messagTextBox, "인증키 확인에 실패하였습니다.");
+            CommonFunction.WriteMessage(messagTextBox, message);
+        }
+
+        // 시작시 버전서버의 최신 버전 확인
+        private async void checkVersionOnStartup()
+        {
+            string newest = await UpdateForm.RequestNewestVersion();
+            if (newest == null)
+            {
+                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messagTextBox, "버전 서버에 연결할 수 없어 버전 확인을 건너뜁니다.");
+                return;
+            }
+            if (!Constants.APP_VERSION.Equals(newest))
+            {
+                _updateNotice = " - 새 버전(" + newest + ")이 있습니다";
+                updateConnectionStatus();
+                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messagTextBox, "새 버전(" + newest + ")이 있습니다. '업데이트' 버튼을 확인하세요.");
+            }
+        }
+
+        // 버전 확인 후 버튼을 사용 가능하게 하고 인증키를 확인한다.
+        private void successVersionCheck()
+        {
+            loginButton.Enabled = !Common.isLogin;
+            requestButton.Enabled = true;
+            startButton.Enabled = !isTrading;
+            checkApproveKey();
+        }
+
+        private void approveButton_Click(object sender, EventArgs e)
+        {
+            SyncVisibleKeyValues();
+            defaulValue.setRegistry("approveKey", _approveKeyValue);
+            checkApproveKey();
+        }
+
+        private void approveCheckButton_Click(object sender, EventArgs e)
+        {
+            checkApproveKey();
+        }
     }
 
     // 공용 유틸
