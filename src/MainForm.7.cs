@@ -530,6 +530,21 @@ namespace DalmeNo
             setAllDisplay();
         }
 
+        /// <summary>
+        /// 분할매도, 분할매수, 불타기, 분할매도(손실) 설정은 각 그룹의 사용 체크박스가 켜져 있을 때만 입력할 수 있다.
+        /// </summary>
+        private void setAllDisplay()
+        {
+            foreach (CheckBox master in new[] { divideCheckBox, waterCheckBox, waterUpCheckBox, divideLossCheckBox })
+            {
+                // 사용 체크박스와 같은 패널에 있는 컨트롤이 그 그룹의 설정이다.
+                foreach (Control c in master.Parent.Controls)
+                {
+                    if (c != master) c.Enabled = master.Checked;
+                }
+            }
+        }
+
         private void label18_Click(object sender, EventArgs e)
         {
 

@@ -146,7 +146,6 @@ namespace DalmeNo
         private List<T> SendList<T>(RestRequest request)
         {
             string content = Send(request);
-            IRestResponse response = null;
             try
             {
                 return JsonConvert.DeserializeObject<List<T>>(content, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
