@@ -461,6 +461,10 @@ namespace DalmeNo
                                 break;
                             }
                         }
+                        // The rise-buy and loss-sell block lists are released the same way, so
+                        // their next stage can run after the refresh.
+                        buyWaterUpItemList.RemoveAll(o => 종목코드.Equals(o.itemCode));
+                        divideLossItemList.RemoveAll(o => 종목코드.Equals(o.itemCode));
                     }
                     catch (Exception ex2)
                     {
