@@ -32,6 +32,7 @@ namespace DalmeNo.Tests
         Process stub;
         Form host;
         public MainForm Form;
+        readonly List<MainForm> retired = new List<MainForm>();
         public readonly List<string> Boxes = new List<string>();   // texts of closed dialogs
         public DialogResult Answer = DialogResult.No;              // answer to Yes/No boxes
 
@@ -124,11 +125,20 @@ namespace DalmeNo.Tests
         /// <summary>Fresh stand-in, empty profile and registry, new window; `files` runs before the window is made.</summary>
         public void Start(JObject state = null, Action files = null)
         {
-            Ui(() =>
+            bool had = Ui(() =>
             {
-                if (Form != null) { Form.Dispose(); Form = null; }
-                return 0;
+                if (Form == null) return false;
+                Form.Dispose();
+                // libgdiplus crashes when the finalizer thread frees fonts while this thread makes
+                // new ones: old windows stay reachable, other garbage is finalized while we wait
+                retired.Add(Form);
+                Form = null;
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                return true;
             });
+            // the old window's pending refreshes (1 s delays) finish before the shared state is reset
+            if (had) Thread.Sleep(1500);
             StartStub(state ?? DefaultState());
             lock (Boxes) Boxes.Clear();
             Answer = DialogResult.No;
