@@ -193,6 +193,30 @@ namespace DalmeNo.Tests
         }
 
         [Fact]
+        public void J08b_Daily_liquidation_sells_holdings_and_cancels_the_pending_buy()
+        {
+            app.Start();
+            app.Login();
+            Assert.Equal(0, app.Call("buyOrder", "매수주문", "KRW-XRP", 10m, 700.0, 7000.0));
+            app.Refresh();
+            app.Trading(true);
+            app.Set("allSellCheckBox", true);
+            // the liquidation runs in the picker's minute, at any second but 00
+            app.Until(() =>
+            {
+                if (DateTime.Now.Second == 0) return false;
+                app.C<DateTimePicker>("allSellDateTimePicker").Value = DateTime.Now;
+                app.Call("timer1_Tick", null, EventArgs.Empty);
+                return app.Log.Contains("당일청산(매일) 프로세스가 실행");
+            }, "daily liquidation", 20000);
+            Assert.Contains("매수주문 취소가 성공하였습니다...", app.Log);
+            Assert.Empty(app.Orders());
+            Assert.Equal(0m, app.Balance("XRP"));
+            Assert.Equal(0m, app.Balance("BTC"));
+            Assert.Contains("매수취소", app.History());
+        }
+
+        [Fact]
         public void J09_TradingView_signal_is_listed_and_buys_and_sells()
         {
             app.Start();
