@@ -715,7 +715,7 @@ namespace DalmeNo
                         {
                             for (int i = 0; i < stockDataGridView.RowCount; i++)
                             {
-                                if (종목코드.Equals(stockDataGridView["잔고_종목코드", i].Value.ToString()))
+                                if (종목코드.Equals(stockDataGridView["잔고_종목코드", i].Value?.ToString()))
                                 {
                                     decimal currentPurchaseAmount = decimal.Parse(stockDataGridView["잔고_매입금액", i].Value.ToString().Replace(",", ""));
                                     트레이딩뷰매수횟수 = int.Parse(stockDataGridView["잔고_트레이딩뷰매수횟수", i].Value.ToString().Replace(",", ""));
@@ -765,7 +765,7 @@ namespace DalmeNo
                             // is never bought again.
                             for (int i = 0; i < stockDataGridView.RowCount; i++)
                             {
-                                if (종목코드.Equals(stockDataGridView["잔고_종목코드", i].Value.ToString()))
+                                if (종목코드.Equals(stockDataGridView["잔고_종목코드", i].Value?.ToString()))
                                 {
                                     매수가능시간 = false;
                                     break;

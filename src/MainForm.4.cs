@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
 using System.Net.WebSockets;
+using System.Globalization;
 
 namespace DalmeNo
 {
@@ -15,7 +16,7 @@ namespace DalmeNo
         /// <summary>
         /// Handles one ticker message from the socket. It refreshes the matching holdings row, then
         /// runs staged buys, staged rises, trailing stops, take-profit, staged sells and stop-loss
-        /// for that item. Any exception is caught at the bottom and only written to the console.
+        /// for that item. Any exception is caught at the bottom and written to the message box.
         /// </summary>
         private void Ws_OnMessage(string requestMsg)
         {
@@ -453,6 +454,7 @@ namespace DalmeNo
 
 
                                             int res1 = sellOrder("매도주문(트레일링스탑손실)", itemCode, availableQuantity, curPrice);
+                                            availableQuantity = 0;
 
                                             if (res1 != 0)
                                             {
@@ -555,6 +557,7 @@ namespace DalmeNo
                                                     orderModel1.구분 = "이익청산";
                                                     orderModel1.매매가능수량 = "0";
                                                 }
+                                                availableQuantity = 0;
                                             }
 
 
@@ -613,7 +616,7 @@ namespace DalmeNo
                                 }
 
                                 // 이익실현
-                                if (takeProfitCheckBox.Checked)
+                                if (takeProfitCheckBox.Checked && availableQuantity > 0)
                                 {
                                     double takeProfit = (double)takeProfitNumericUpDown.Value;
                                     if (rate >= takeProfit)
@@ -627,12 +630,13 @@ namespace DalmeNo
                                             {
                                                 orderModel1.매매가능수량 = "0";
                                             }
+                                            availableQuantity = 0;
                                         }
                                     }
                                 }
 
                                 // 분할매수이익실현
-                                if (waterResetBuyCheckBox.Checked && waterCount > 0)
+                                if (waterResetBuyCheckBox.Checked && waterCount > 0 && availableQuantity > 0)
                                 {
                                     double waterResetRate = (double)waterProfitNumericUpDown.Value;
 
@@ -647,6 +651,7 @@ namespace DalmeNo
                                             {
                                                 orderModel1.매매가능수량 = "0";
                                             }
+                                            availableQuantity = 0;
                                         }
                                     }
 
@@ -669,7 +674,8 @@ namespace DalmeNo
                                     double resetSellRate = (double)divideResetSellNumericUpDown.Value;
                                     // Reset rule: once at least one staged profit sell has run, a
                                     // fall of the rate below the reset rate sells all that is
-                                    // left. The stage counter is not cleared here.
+                                    // left. The stage counter is not cleared here; a successful
+                                    // sell zeroes the tradable quantity, as the other full sells do.
                                     if (divideResetSellCheckBox.Checked && availableQuantity > 0 && cutIndex > 0 && rate < resetSellRate)
                                     {
                                         int res1 = sellOrder("매도주문(분할매도이익실현)", itemCode, availableQuantity, bugaPrice);
@@ -679,6 +685,15 @@ namespace DalmeNo
                                             CommonFunction.WriteMessage(messagTextBox, "자동주문 매도주문이 실패하였습니다.");
                                             CommonFunction.WriteMessage(messagTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
 
+                                        }
+                                        else
+                                        {
+                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderModel1 != null)
+                                            {
+                                                orderModel1.매매가능수량 = "0";
+                                            }
+                                            availableQuantity = 0;
                                         }
                                     }
                                     if (availableQuantity > 0)
@@ -700,7 +715,7 @@ namespace DalmeNo
                                                     // example, 2.5 held at 20 percent gives 0.5. The
                                                     // value goes through a double string and is parsed
                                                     // back to decimal.
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown1.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown1.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -716,7 +731,7 @@ namespace DalmeNo
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown2.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown2.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -729,7 +744,7 @@ namespace DalmeNo
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown3.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown3.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -742,7 +757,7 @@ namespace DalmeNo
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown4.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown4.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -755,7 +770,7 @@ namespace DalmeNo
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown5.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown5.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -790,28 +805,29 @@ namespace DalmeNo
                                                 ItemInfo ifo = new ItemInfo(itemCode, itemName);
                                                 buyWaterItemList.Add(ifo);
 
-                                                // The remainder is written with N0, which keeps no
-                                                // decimal places. For example, 1.6 left is stored
-                                                // and shown as "2", and that text is what the next
-                                                // tick parses back.
-                                                stockDataGridView["잔고_가능수량", i].Value = string.Format("{0:N0}",(availableQuantity - quantityToDiv));
-                                                stockDataGridView["잔고_구분", i].Value = "매도이익";
-                                                stockDataGridView["잔고_구분", i].Style.BackColor = Color.Yellow;
-                                                stockDataGridView["잔고_분할매도횟수", i].Value = cutIndex.ToString() ?? "";
-
-                                                OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                                if (orderModel1 != null)
+                                                // The stage counter and remainder are recorded and
+                                                // saved only when the exchange takes the sell. The
+                                                // remainder keeps its decimal places, for example
+                                                // 1.6 left is stored and shown as "1.6", and that
+                                                // text is what the next tick parses back.
+                                                int res1 = sellOrder("매도주문(분할매도이익" + cutIndex.ToString() + ")", itemCode, quantityToDiv, bugaPrice);
+                                                if (res1 == 0)
                                                 {
-                                                    orderModel1.구분 = "분할매도이익";
-                                                    orderModel1.분할매도횟수 = cutIndex.ToString() ?? "";
-                                                    orderModel1.매매가능수량 = string.Format("{0:N0}", (availableQuantity - quantityToDiv));
+                                                    availableQuantity -= quantityToDiv;
+                                                    stockDataGridView["잔고_가능수량", i].Value = string.Format("{0:#,##0.########}", availableQuantity);
+                                                    stockDataGridView["잔고_구분", i].Value = "매도이익";
+                                                    stockDataGridView["잔고_구분", i].Style.BackColor = Color.Yellow;
+                                                    stockDataGridView["잔고_분할매도횟수", i].Value = cutIndex.ToString() ?? "";
+
+                                                    OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                                    if (orderModel1 != null)
+                                                    {
+                                                        orderModel1.구분 = "분할매도이익";
+                                                        orderModel1.분할매도횟수 = cutIndex.ToString() ?? "";
+                                                        orderModel1.매매가능수량 = string.Format("{0:#,##0.########}", availableQuantity);
+                                                    }
+                                                    saveOrder();
                                                 }
-                                                // The stage counter and remainder are saved before
-                                                // the sell is sent. The order's return value is not
-                                                // examined, so the stage counts as used whatever the
-                                                // result.
-                                                saveOrder();
-                                                sellOrder("매도주문(분할매도이익" + cutIndex.ToString() + ")", itemCode, quantityToDiv, bugaPrice);
                                             }
 
                                         }
@@ -849,7 +865,7 @@ namespace DalmeNo
                                                     // Percent mode takes a share of the total held
                                                     // quantity, truncating the percent to a whole
                                                     // number.
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown1.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown1.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -861,7 +877,7 @@ namespace DalmeNo
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown2.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown2.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -874,7 +890,7 @@ namespace DalmeNo
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown3.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown3.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -887,7 +903,7 @@ namespace DalmeNo
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown4.Value) * 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown4.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -900,7 +916,7 @@ namespace DalmeNo
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) *(((int)divideLossCountNumericUpDown5.Value)* 0.01)).ToString() ?? "");
+                                                    quantityToDiv = decimal.Parse((((double)quantity) *(((int)divideLossCountNumericUpDown5.Value)* 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -932,24 +948,26 @@ namespace DalmeNo
                                                 }
                                                 ItemInfo ifo = new ItemInfo(itemCode, itemName);
                                                 divideLossItemList.Add(ifo);
-                                                stockDataGridView["잔고_가능수량", i].Value = string.Format("{0:N0}", (availableQuantity - quantityToDiv));
-                                                stockDataGridView["잔고_구분", i].Value = "분할매도손실";
-                                                stockDataGridView["잔고_구분", i].Style.BackColor = Color.LightCoral;
-                                                stockDataGridView["잔고_분할매도횟수손실", i].Value = cutIndex.ToString() ?? "";
-
-                                                OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                                if (orderModel1 != null)
+                                                // As on the profit side, the stage advances and state
+                                                // is saved only when the exchange takes the sell.
+                                                int res1 = sellOrder("매도주문(분할매도손실" + cutIndex.ToString() + ")", itemCode, quantityToDiv, bugaPrice);
+                                                if (res1 == 0)
                                                 {
-                                                    orderModel1.구분 = "분할매도손실";
-                                                    orderModel1.분할매도횟수손실 = cutIndex.ToString() ?? "";
-                                                    orderModel1.매매가능수량 = string.Format("{0:N0}", (availableQuantity - quantityToDiv));
-                                                }
-                                                // As on the profit side, state is saved before the
-                                                // sell is sent, and the stage advances whatever the
-                                                // order returns.
-                                                saveOrder();
+                                                    availableQuantity -= quantityToDiv;
+                                                    stockDataGridView["잔고_가능수량", i].Value = string.Format("{0:#,##0.########}", availableQuantity);
+                                                    stockDataGridView["잔고_구분", i].Value = "분할매도손실";
+                                                    stockDataGridView["잔고_구분", i].Style.BackColor = Color.LightCoral;
+                                                    stockDataGridView["잔고_분할매도횟수손실", i].Value = cutIndex.ToString() ?? "";
 
-                                                sellOrder("매도주문(분할매도손실" + cutIndex.ToString() + ")", itemCode, quantityToDiv, bugaPrice);
+                                                    OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                                    if (orderModel1 != null)
+                                                    {
+                                                        orderModel1.구분 = "분할매도손실";
+                                                        orderModel1.분할매도횟수손실 = cutIndex.ToString() ?? "";
+                                                        orderModel1.매매가능수량 = string.Format("{0:#,##0.########}", availableQuantity);
+                                                    }
+                                                    saveOrder();
+                                                }
                                             }
 
                                         }
@@ -959,7 +977,7 @@ namespace DalmeNo
                                 }
 
                                 // 손실제한
-                                if (stopLossCheckBox.Checked)
+                                if (stopLossCheckBox.Checked && availableQuantity > 0)
                                 {
                                     double stopLoss = (double)stopLossNumericUpDown.Value;
                                     if (rate <= stopLoss)
@@ -999,9 +1017,9 @@ namespace DalmeNo
             catch (Exception ex)
             {
                 // Parse errors from grid cells, missing columns and order errors all end up here.
-                // The rest of the message is skipped silently apart from this console line.
-                Console.WriteLine("-------------------------------------------");
-                Console.WriteLine(string.Format("[Ws_OnMessage]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
+                // The rest of the message is skipped, and the error is shown in the message box.
+                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messagTextBox, string.Format("[Ws_OnMessage]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
             }
         }
     }

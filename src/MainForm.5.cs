@@ -183,6 +183,8 @@ namespace DalmeNo
                 List<UpbitModel.Accounts.Response> accounts = upbit.GetAccount();
                 if (accounts == null)
                 {
+                    isAccount = true;
+                    loadingPictureBox.Hide();
                     return;
                 }
 
@@ -218,11 +220,11 @@ namespace DalmeNo
                 {
                     try
                     {
-                        // The KRW row is the cash balance. It only feeds amount1 and never gets a
-                        // grid row.
+                        // The KRW row is the cash balance, with the cash locked in open buy orders.
+                        // It only feeds amount1 and never gets a grid row.
                         if ("KRW".Equals(item.currency))
                         {
-                            amount1 = double.Parse(item.balance);
+                            amount1 = double.Parse(item.balance) + double.Parse(item.locked);
                             continue;
                         }
 
@@ -479,7 +481,7 @@ namespace DalmeNo
                 amount2 = amount1 + amount5;
                 // Overall return rate in percent: total profit over total purchase cost. For
                 // example, a purchase total of 1,000,000 and a profit of 50,000 give 5.00.
-                amount6 = (amount4 / amount3) * 100;
+                amount6 = amount3 == 0 ? 0 : (amount4 / amount3) * 100;
                 amountLabel1.Text = string.Format("{0:N0}", amount1);
                 amountLabel2.Text = string.Format("{0:N0}", amount2);
                 amountLabel3.Text = string.Format("{0:N0}", amount3);
@@ -489,17 +491,17 @@ namespace DalmeNo
 
                 totalStockCountLabel.Text = stockDataGridView.RowCount.ToString();
 
-                // The success-only steps follow. On an exception the flags keep the values they
-                // were given at the top of the try block.
+                // The success-only steps follow. On an exception the catch below sets isAccount
+                // back to true, so later refreshes still run.
                 isAccountFirst = false;
 
                 // The grid is saved after every refresh, so the settings file always mirrors the
                 // current holdings. Coins no longer held are dropped from it.
                 saveOrderList();
 
-                // isAccount goes back to true only on success. It is reset before the try, so
-                // while a refresh runs, any other call returns early, which prevents overlapping
-                // refreshes.
+                // isAccount goes back to true here, or in the catch after an error. It is reset
+                // before the try, so while a refresh runs, any other call returns early, which
+                // prevents overlapping refreshes.
                 isAccount = true;
                 getWebSocket();
                 CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
@@ -508,9 +510,10 @@ namespace DalmeNo
             }
             catch (Exception exception)
             {
+                isAccount = true;
                 loadingPictureBox.Hide();
-                Console.WriteLine("-------------------------------------------");
-                Console.WriteLine(string.Format("[requestAccount]오류가 발생하였습니다.(2)\r\n[{0}]", exception.Message));
+                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messagTextBox, string.Format("[requestAccount]오류가 발생하였습니다.(2)\r\n[{0}]", exception.Message));
             }
             loadingPictureBox.Hide();
         }
@@ -702,16 +705,16 @@ namespace DalmeNo
 
         private void btnViewApproveKey_Click(object sender, EventArgs e)
         {
-            // The edits are captured before hiding. While the box is masked, its text is not the
-            // real value.
-            if (_approveKeyVisible) _approveKeyValue = approveKeyTextBox.Text;
+            // The edits are captured while the box is editable, shown or empty. While the box is
+            // masked, its text is not the real value.
+            if (!approveKeyTextBox.ReadOnly) _approveKeyValue = approveKeyTextBox.Text;
             _approveKeyVisible = !_approveKeyVisible;
             ApplyKeyMask(approveKeyTextBox, btnViewApproveKey, _approveKeyValue, _approveKeyVisible, showStart: 3);
         }
 
         private void btnViewAccessKey_Click(object sender, EventArgs e)
         {
-            if (_accessKeyVisible) _accessKeyValue = upbitAccessKeyTextBox.Text;
+            if (!upbitAccessKeyTextBox.ReadOnly) _accessKeyValue = upbitAccessKeyTextBox.Text;
             _accessKeyVisible = !_accessKeyVisible;
             // The first 8 characters stay visible when masked.
             ApplyKeyMask(upbitAccessKeyTextBox, btnViewAccessKey, _accessKeyValue, _accessKeyVisible, showStart: 8);
@@ -719,7 +722,7 @@ namespace DalmeNo
 
         private void btnViewSecretKey_Click(object sender, EventArgs e)
         {
-            if (_secretKeyVisible) _secretKeyValue = upbitSecretKeyTextBox.Text;
+            if (!upbitSecretKeyTextBox.ReadOnly) _secretKeyValue = upbitSecretKeyTextBox.Text;
             _secretKeyVisible = !_secretKeyVisible;
             // No characters stay visible when masked.
             ApplyKeyMask(upbitSecretKeyTextBox, btnViewSecretKey, _secretKeyValue, _secretKeyVisible);
@@ -727,7 +730,7 @@ namespace DalmeNo
 
         private void btnViewToken_Click(object sender, EventArgs e)
         {
-            if (_tokenVisible) _tokenValue = telegramTokenTextBox.Text;
+            if (!telegramTokenTextBox.ReadOnly) _tokenValue = telegramTokenTextBox.Text;
             _tokenVisible = !_tokenVisible;
             // The first 10 characters stay visible when masked.
             ApplyKeyMask(telegramTokenTextBox, btnViewToken, _tokenValue, _tokenVisible, showStart: 10);
@@ -735,7 +738,7 @@ namespace DalmeNo
 
         private void btnViewChatId_Click(object sender, EventArgs e)
         {
-            if (_chatIdVisible) _chatIdValue = telegramChatIdTextBox.Text;
+            if (!telegramChatIdTextBox.ReadOnly) _chatIdValue = telegramChatIdTextBox.Text;
             _chatIdVisible = !_chatIdVisible;
             // The last 4 characters stay visible when masked.
             ApplyKeyMask(telegramChatIdTextBox, btnViewChatId, _chatIdValue, _chatIdVisible, showEnd: 4);

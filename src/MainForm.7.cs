@@ -9,6 +9,7 @@ using System.Management;
 using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace DalmeNo
@@ -428,16 +429,17 @@ namespace DalmeNo
 
         }
 
-        private void exitButton_Click(object sender, EventArgs e)
+        private async void exitButton_Click(object sender, EventArgs e)
         {
 
             using (new CenterWinDialog(this))
             {
                 if (MessageBox.Show("자동매매 프로그램을 종료하시겠습니까?", "프로그램 종료", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // Order state is saved before the application exits, so it is written even
-                    // though the exit tears down the message loop.
+                    // Order state is saved and the notice is sent before the application exits,
+                    // because the exit tears down the message loop and ends the process.
                     saveOrder();
+                    await sendTelegramMessage("자동매매 프로그램이 종료되었습니다.");
 
                     if (Application.MessageLoop)
                     {
@@ -449,8 +451,6 @@ namespace DalmeNo
                         // Console app
                         Environment.Exit(1);
                     }
-
-                    sendTelegramMessage("자동매매 프로그램이 종료되었습니다.");
                 }
             }
 
@@ -464,10 +464,10 @@ namespace DalmeNo
         }
 
         /// <summary>
-        /// Declared async void, so callers cannot await it or observe failures. Every exception is
+        /// Only the exit awaits the returned task; other callers send and go on. Every exception is
         /// caught here and written to the message box instead.
         /// </summary>
-        private async void sendTelegramMessage(string message)
+        private async Task sendTelegramMessage(string message)
         {
             try
             {

@@ -759,7 +759,7 @@ namespace DalmeNo
                 string inputCode = buyMarketDataGridView["매수_종목코드", index].Value?.ToString() ?? "";
                 this.searchTextBox.Text = inputCode;
                 this.stockCodeTextBox.Text = inputCode;
-                this.stockNamelabel.Text = inputCode;
+                this.stockNamelabel.Text = buyMarketDataGridView["매수_종목명", index].Value?.ToString() ?? "";
             }
             else if (e.ColumnIndex == 2)
             {

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.IO;
 using System.Net.WebSockets;
 using System.Text;
 using System.Threading;
@@ -39,7 +40,8 @@ namespace DalmeNo
                 try
                 {
                     // A ClientWebSocket cannot be reconnected once used, so each attempt needs a
-                    // new one.
+                    // new one, and the old one is disposed.
+                    _client?.Dispose();
                     _client = new ClientWebSocket();
                     // Only the part before '?' is logged, so the token stays out of the console.
                     Console.WriteLine($"[{DateTime.Now:HH:mm:ss}] 서버 연결 시도 중 ({serverUri.Split('?')[0]})...");
@@ -51,6 +53,8 @@ namespace DalmeNo
                     }
                     Console.WriteLine("서버 연결 성공! 신호 대기 중...");
                     var buffer = new byte[8192];
+                    // A message may come in several fragments; they are gathered until EndOfMessage.
+                    var message = new MemoryStream();
                     while (_client.State == WebSocketState.Open && _running)
                     {
                         var result = await _client.ReceiveAsync(new ArraySegment<byte>(buffer), _cts.Token);
@@ -60,20 +64,24 @@ namespace DalmeNo
                             await _client.CloseAsync(WebSocketCloseStatus.NormalClosure, string.Empty, CancellationToken.None);
                             break;
                         }
-                        if (result.Count > 0)
+                        message.Write(buffer, 0, result.Count);
+                        if (!result.EndOfMessage) continue;
+                        if (message.Length > 0)
                         {
-                            var json = Encoding.UTF8.GetString(buffer, 0, result.Count);
+                            var json = Encoding.UTF8.GetString(message.ToArray());
+                            message.SetLength(0);
                             try
                             {
                                 dynamic data = JsonConvert.DeserializeObject(json);
                                 // The window gets the duplicate-login message before the client
-                                // stops. Stop() has already cleared _running, so the early return
-                                // leaves nothing to reset.
+                                // stops. Stop() has already cleared _running, and the socket is
+                                // disposed, which closes the connection, before the early return.
                                 if (data?.type == "DUPLICATE_LOGIN")
                                 {
                                     mainForm.Ws_OnMessageTradingView(json);
                                     Console.WriteLine($"[{DateTime.Now:HH:mm:ss}] 중복 접속 감지: {data?.message}");
                                     Stop();
+                                    _client.Dispose();
                                     return;
                                 }
                                 else

@@ -106,6 +106,13 @@ namespace DalmeNo.Tests
             }
         }
 
+        /// <summary>Ends the stand-in, so a test can serve its port itself; the next Start() starts it again.</summary>
+        public void StopStub()
+        {
+            stub.Kill();
+            stub.WaitForExit(5000);
+        }
+
         public JObject StubState() { return JObject.Parse(Get("/stub/state")); }
         public JArray Orders() { return (JArray)StubState()["orders"]; }
         public decimal Balance(string cur)
@@ -336,6 +343,7 @@ namespace DalmeNo.Tests
         public void Dispose()
         {
             try { Ui(() => { Form?.Dispose(); return 0; }); } catch (Exception) { }
+            Thread.Sleep(1500);   // as in Start(): the window's pending refreshes finish while the stand-in still answers
             if (stub != null && !stub.HasExited) stub.Kill();
         }
 

@@ -1,6 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Threading;
 using System.Windows.Forms;
 using DalmeNo;
@@ -82,6 +88,27 @@ namespace DalmeNo.Tests
         }
 
         [Fact]
+        public void J03b_A_failed_or_empty_account_refresh_is_reported_and_does_not_block_later_refreshes()
+        {
+            app.Start();
+            app.Login();
+            object upbit = app.Field("upbit");
+            app.SetField("upbit", new UpbitAPI((string)App.DefaultState()["access_key"], "wrong-secret"));   // the exchange refuses
+            app.Click("requestButton");
+            app.Until(() => app.Log.Contains("[requestAccount]오류가 발생하였습니다.(2)"), "refresh error shown");
+            Assert.True((bool)app.Field("isAccount"));
+
+            // an address that answers with no body: the account request returns no list
+            var client = (RestSharp.RestClient)typeof(UpbitAPI).GetField("client", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(upbit);
+            client.BaseUrl = new Uri(Constants.UPBIT_API_URL + "/none");
+            app.SetField("upbit", upbit);
+            int errors = Regex.Matches(app.Log, "requestAccount2").Count;
+            app.Click("requestButton");
+            app.Until(() => Regex.Matches(app.Log, "requestAccount2").Count > errors, "both refreshes done");
+            Assert.True(app.Ui(() => (bool)app.Field("isAccount") && !app.C<PictureBox>("loadingPictureBox").Visible));
+        }
+
+        [Fact]
         public void J04_Settings_save_encrypts_secrets_and_load_masks_them()
         {
             app.Start();
@@ -152,6 +179,61 @@ namespace DalmeNo.Tests
             app.Trading(true);
             app.Until(() => app.Log.Contains("pelnevex 인증키가 유효하지 않습니다.") && !(bool)app.Field("isTrading"), "relay refusal stops trading");
             Assert.True(app.Ui(() => app.C<Button>("startButton").Enabled && !app.C<Button>("stopButton").Enabled));
+        }
+
+        [Fact]
+        public void J06b_A_relay_refusal_sent_in_two_fragments_still_stops_trading()
+        {
+            app.Start();
+            app.Login();
+            app.Set("approveKeyTextBox", "LICENCE-FRAGMENT-KEY");
+            app.Click("approveButton");
+            app.StopStub();   // the relay below takes the stand-in's port
+            var listener = new TcpListener(IPAddress.Loopback, new Uri(Constants.RELAY_WS_URL).Port);
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            listener.Start();
+            try
+            {
+                Task.Run(() => RefuseInTwoFrames(listener));
+                app.Trading(true);
+                app.Until(() => app.Log.Contains("pelnevex 인증키가 유효하지 않습니다.") && !(bool)app.Field("isTrading"), "refusal stops trading");
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        // answers the relay's websocket handshake, then sends its refusal as a text frame and a continuation frame
+        static void RefuseInTwoFrames(TcpListener listener)
+        {
+            while (true)
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    client.ReceiveTimeout = 15000;
+                    NetworkStream s = client.GetStream();
+                    var head = new StringBuilder();
+                    while (!head.ToString().EndsWith("\r\n\r\n")) head.Append((char)s.ReadByte());
+                    if (!head.ToString().StartsWith("GET /relay")) continue;
+                    string key = Regex.Match(head.ToString(), @"Sec-WebSocket-Key:\s*(\S+)", RegexOptions.IgnoreCase).Groups[1].Value;
+                    string accept = Convert.ToBase64String(SHA1.Create().ComputeHash(Encoding.ASCII.GetBytes(key + "258EAFA5-E914-47DA-95CA-C5AB0DC85B11")));
+                    byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 101 Switching Protocols\r\nUpgrade: websocket\r\nConnection: Upgrade\r\nSec-WebSocket-Accept: " + accept + "\r\n\r\n");
+                    s.Write(reply, 0, reply.Length);
+                    byte[] body = Encoding.UTF8.GetBytes("{\"type\":\"NOT_VALID\",\"message\":\"등록되지 않은 인증키입니다.\"}");
+                    int half = body.Length / 2;
+                    s.Write(new byte[] { 0x01, (byte)half }, 0, 2);   // text, not final
+                    s.Write(body, 0, half);
+                    s.Write(new byte[] { 0x80, (byte)(body.Length - half) }, 0, 2);   // continuation, final
+                    s.Write(body, half, body.Length - half);
+                    try
+                    {
+                        while (s.ReadByte() >= 0) { }   // until the client goes away
+                    }
+                    catch (IOException) { }
+                    return;
+                }
+            }
         }
 
         [Fact]
@@ -230,6 +312,18 @@ namespace DalmeNo.Tests
             app.Do(() => app.Form.Ws_OnMessageTradingView("{\"exchange\":\"UPBIT\",\"ticker\":\"XRPKRW\",\"price\":\"800\",\"action\":\"SELL\"}"));
             Assert.Equal(0m, app.Balance("XRP"));
             Assert.Contains("매도주문(트레이딩뷰)", app.History());
+        }
+
+        [Fact]
+        public void J09b_TradingView_buy_goes_through_with_a_blank_row_in_the_holdings_grid()
+        {
+            app.Start();
+            app.Login();
+            app.Trading(true);
+            app.Set("autoBuyCheckBox", true, "tradingviewCheckBox", true, "onceAmountNumericUpDown", 15000m, "totalCountNumericUpDown", 5m);
+            app.Do(() => app.Grid("stockDataGridView")["잔고_종목코드", 0].Value = null);   // a row with no ticker
+            app.Do(() => app.Form.Ws_OnMessageTradingView("{\"exchange\":\"UPBIT\",\"ticker\":\"DOGEKRW\",\"price\":\"150\",\"action\":\"buy\"}"));
+            Assert.Equal(100m, app.Balance("DOGE"));
         }
 
         [Fact]

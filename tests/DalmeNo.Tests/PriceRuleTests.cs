@@ -86,8 +86,26 @@ namespace DalmeNo.Tests
             app.Tick("KRW-XRP", 856);   // 7 %: stage 2 needs 10 %
             Assert.Equal(50m, app.Balance("XRP"));
             app.Tick("KRW-XRP", 815);   // 1.875 % is under the reset rate: the remaining 50 are sold
-            Assert.Contains("매도주문(분할매도이익실현)", app.History());
+            app.Tick("KRW-XRP", 815);   // before the refresh: nothing is left to sell again
+            Assert.Single(app.History(), "매도주문(분할매도이익실현)");
+            Assert.DoesNotContain("매도주문이 실패하였습니다", app.Log);
             Assert.Equal(0m, app.Balance("XRP"));
+        }
+
+        [Fact]
+        public void Staged_sells_of_fractional_holdings_keep_the_fraction_of_what_is_left()
+        {
+            app.Start();   // BTC 0.002 at an average of 48,000,000; XRP 100 at 750
+            app.Login();
+            app.Trading(true);
+            app.Set("autoSellAllCheckBox", true, "divideCheckBox", true, "divideCheckBox1", true, "divideRateNumericUpDown1", 4m, "divideCountNumericUpDown1", 1m,
+                "divideLossCheckBox", true, "divideLossCheckBox1", true, "divideLossRateNumericUpDown1", -3m,
+                "divideLossRadioButton2", true, "divideLossAmountNumericUpDown1", 10000m);
+            app.Tick("KRW-BTC", 50000000);   // 4.17 %: 1 % of 0.002 is 2E-05 as a double's text
+            Assert.Equal(0.00198m, app.Balance("BTC"));
+            Assert.Equal("0.00198", app.Cell("stockDataGridView", "잔고_가능수량", "KRW-BTC"));
+            app.Tick("KRW-XRP", 725);   // -3.33 %: 10,000 KRW is 13.79310344... XRP
+            Assert.Equal("86.20689655", app.Cell("stockDataGridView", "잔고_가능수량", "KRW-XRP"));
         }
 
         [Fact]
@@ -142,6 +160,17 @@ namespace DalmeNo.Tests
             app.Tick("KRW-XRP", 855);   // 6.875 %: under the stop, all 100 are sold
             Assert.Equal(new[] { "ask 855 x100" }, OrderList());
             Assert.Equal("이익청산", Grid("잔고_구분"));
+        }
+
+        [Fact]
+        public void Stop_loss_on_the_tick_of_a_staged_loss_sell_sells_only_what_is_left()
+        {
+            Held();
+            app.Set("divideLossCheckBox", true, "divideLossCheckBox1", true, "divideLossRateNumericUpDown1", -3m, "divideLossCountNumericUpDown1", 50m,
+                "stopLossCheckBox", true, "stopLossNumericUpDown", -5m);
+            app.Tick("KRW-XRP", 752);   // -6 %: stage 1 sells half, then the stop-loss the 50 left
+            Assert.Contains("매도주문(손실제한)", app.History());
+            Assert.Equal(0m, app.Balance("XRP"));
         }
 
         [Fact]
