@@ -714,7 +714,7 @@ namespace DalmeNo
                                                     // quantity, not of the tradable quantity. For
                                                     // example, 2.5 held at 20 percent gives 0.5. The
                                                     // value goes through a double string and is parsed
-                                                    // back to decimal.
+                                                    // back to decimal, exponent form such as 2E-05 too.
                                                     quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown1.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
                                                 }
                                                 else

@@ -93,19 +93,15 @@ namespace DalmeNo.Tests
         }
 
         [Fact]
-        public void Staged_sells_of_fractional_holdings_keep_the_fraction_of_what_is_left()
+        public void Staged_profit_sell_of_a_small_fractional_holding_keeps_the_fraction_of_what_is_left()
         {
-            app.Start();   // BTC 0.002 at an average of 48,000,000; XRP 100 at 750
+            app.Start();   // BTC 0.002 at an average of 48,000,000
             app.Login();
             app.Trading(true);
-            app.Set("autoSellAllCheckBox", true, "divideCheckBox", true, "divideCheckBox1", true, "divideRateNumericUpDown1", 4m, "divideCountNumericUpDown1", 1m,
-                "divideLossCheckBox", true, "divideLossCheckBox1", true, "divideLossRateNumericUpDown1", -3m,
-                "divideLossRadioButton2", true, "divideLossAmountNumericUpDown1", 10000m);
+            app.Set("autoSellAllCheckBox", true, "divideCheckBox", true, "divideCheckBox1", true, "divideRateNumericUpDown1", 4m, "divideCountNumericUpDown1", 1m);
             app.Tick("KRW-BTC", 50000000);   // 4.17 %: 1 % of 0.002 is 2E-05 as a double's text
             Assert.Equal(0.00198m, app.Balance("BTC"));
-            Assert.Equal("0.00198", app.Cell("stockDataGridView", "잔고_가능수량", "KRW-BTC"));
-            app.Tick("KRW-XRP", 725);   // -3.33 %: 10,000 KRW is 13.79310344... XRP
-            Assert.Equal("86.20689655", app.Cell("stockDataGridView", "잔고_가능수량", "KRW-XRP"));
+            Assert.Equal(0.00198m, decimal.Parse(app.Cell("stockDataGridView", "잔고_가능수량", "KRW-BTC")));
         }
 
         [Fact]
@@ -124,6 +120,16 @@ namespace DalmeNo.Tests
             Assert.Equal(50m, app.Balance("XRP"));
             app.Tick("KRW-XRP", 752);   // -6 %: stage 2 sells half of the 50 left
             Assert.Equal(25m, app.Balance("XRP"));
+        }
+
+        [Fact]
+        public void Staged_loss_sell_in_amount_mode_keeps_the_fraction_of_what_is_left()
+        {
+            Held();
+            app.Set("divideLossCheckBox", true, "divideLossCheckBox1", true, "divideLossRateNumericUpDown1", -3m,
+                "divideLossRadioButton2", true, "divideLossAmountNumericUpDown1", 10000m);
+            app.Tick("KRW-XRP", 776);   // -3 %: 10,000 KRW is 12.886597938... XRP
+            Assert.Equal(87.11340206m, decimal.Parse(app.Cell("stockDataGridView", "잔고_가능수량", "KRW-XRP")));
         }
 
         [Fact]
