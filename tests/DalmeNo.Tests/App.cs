@@ -197,7 +197,7 @@ namespace DalmeNo.Tests
             Until(() => Count(Log, done) > n && Count(Log, done2) > n2 && (bool)Field("isAccount") && (bool)Field("isAccount2"), "account refresh");
         }
 
-        static int Count(string s, string part)
+        public static int Count(string s, string part)
         {
             int n = 0;
             for (int i = s.IndexOf(part); i >= 0; i = s.IndexOf(part, i + 1)) n++;

@@ -102,9 +102,9 @@ namespace DalmeNo.Tests
             var client = (RestSharp.RestClient)typeof(UpbitAPI).GetField("client", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(upbit);
             client.BaseUrl = new Uri(Constants.UPBIT_API_URL + "/none");
             app.SetField("upbit", upbit);
-            int errors = Regex.Matches(app.Log, "requestAccount2").Count;
+            int errors = App.Count(app.Log, "requestAccount2");
             app.Click("requestButton");
-            app.Until(() => Regex.Matches(app.Log, "requestAccount2").Count > errors, "both refreshes done");
+            app.Until(() => App.Count(app.Log, "requestAccount2") > errors, "both refreshes done");
             Assert.True(app.Ui(() => (bool)app.Field("isAccount") && !app.C<PictureBox>("loadingPictureBox").Visible));
         }
 
