@@ -108,15 +108,15 @@ namespace DalmeNo
 
                 }
 
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "미체결내역을 조회 하었습니다.");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "미체결내역을 조회 하었습니다.");
 
             }
             catch (Exception exception)
             {
                 isAccount2 = true;
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, string.Format("[requestAccount2]오류가 발생하였습니다.\r\n[{0}]", exception.Message));
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, string.Format("[requestAccount2]오류가 발생하였습니다.\r\n[{0}]", exception.Message));
             }
             isAccount2 = true;
         }
@@ -233,9 +233,9 @@ namespace DalmeNo
                         if (string.IsNullOrEmpty(종목명))
                         {
                             // 자동매매에서 지원하지 않는 코인
-                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                            CommonFunction.WriteMessage(messagTextBox, "자동매매가 지원되지 않는 종목 입니다.(1)");
-                            CommonFunction.WriteMessage(messagTextBox, "[미지원보유자산][" + item.currency + "]");
+                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                            CommonFunction.WriteMessage(messageTextBox, "자동매매가 지원되지 않는 종목 입니다.(1)");
+                            CommonFunction.WriteMessage(messageTextBox, "[미지원보유자산][" + item.currency + "]");
                             continue;
                         }
                         double 현재가 = getTicker(종목코드).trade_price;
@@ -245,9 +245,9 @@ namespace DalmeNo
                         if (현재가 == 0)
                         {
                             // 자동매매에서 지원하지 않는 코인
-                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                            CommonFunction.WriteMessage(messagTextBox, "자동매매가 지원되지 않는 종목 입니다.(2)");
-                            CommonFunction.WriteMessage(messagTextBox, "[미지원보유자산][" + item.currency + "]");
+                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                            CommonFunction.WriteMessage(messageTextBox, "자동매매가 지원되지 않는 종목 입니다.(2)");
+                            CommonFunction.WriteMessage(messageTextBox, "[미지원보유자산][" + item.currency + "]");
                             continue;
                         }
                         double 매입가 = Double.Parse(item.avg_buy_price);
@@ -504,16 +504,16 @@ namespace DalmeNo
                 // prevents overlapping refreshes.
                 isAccount = true;
                 getWebSocket();
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "계좌정보, 보유자산 정보를 조회 하었습니다.");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "계좌정보, 보유자산 정보를 조회 하었습니다.");
 
             }
             catch (Exception exception)
             {
                 isAccount = true;
                 loadingPictureBox.Hide();
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, string.Format("[requestAccount]오류가 발생하였습니다.(2)\r\n[{0}]", exception.Message));
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, string.Format("[requestAccount]오류가 발생하였습니다.(2)\r\n[{0}]", exception.Message));
             }
             loadingPictureBox.Hide();
         }
@@ -604,8 +604,8 @@ namespace DalmeNo
             }
             catch (Exception ex)
             {
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, string.Format("[saveOrderList]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, string.Format("[saveOrderList]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
             }
         }
 
@@ -623,8 +623,8 @@ namespace DalmeNo
             }
             catch (Exception ex)
             {
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, string.Format("[saveOrder]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, string.Format("[saveOrder]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
             }
         }
 

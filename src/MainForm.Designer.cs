@@ -32,7 +32,7 @@ namespace DalmeNo
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.stopButton = new System.Windows.Forms.Button();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
-            this.messagTextBox = new System.Windows.Forms.TextBox();
+            this.messageTextBox = new System.Windows.Forms.TextBox();
             this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
             this.stopLossNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.stopLossCheckBox = new System.Windows.Forms.CheckBox();
@@ -3654,22 +3654,22 @@ namespace DalmeNo
             // 
             // groupBox6
             // 
-            this.groupBox6.Controls.Add(this.messagTextBox);
+            this.groupBox6.Controls.Add(this.messageTextBox);
             this.groupBox6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox6.Location = new System.Drawing.Point(672, 654);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Size = new System.Drawing.Size(706, 182);
             this.groupBox6.Text = "메시지";
             // 
-            // messagTextBox
+            // messageTextBox
             // 
-            this.messagTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.messagTextBox.Location = new System.Drawing.Point(6, 20);
-            this.messagTextBox.Multiline = true;
-            this.messagTextBox.Name = "messagTextBox";
-            this.messagTextBox.ReadOnly = true;
-            this.messagTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.messagTextBox.Size = new System.Drawing.Size(694, 156);
+            this.messageTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.messageTextBox.Location = new System.Drawing.Point(6, 20);
+            this.messageTextBox.Multiline = true;
+            this.messageTextBox.Name = "messageTextBox";
+            this.messageTextBox.ReadOnly = true;
+            this.messageTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.messageTextBox.Size = new System.Drawing.Size(694, 156);
             // 
             // statusStrip1
             // 

@@ -66,9 +66,9 @@ namespace DalmeNo
                 // null, and the method returns at the null check without logging a fill.
                 if (resultMessage.IndexOf("error") > -1)
                 {
-                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(messagTextBox, "[Ws_OnMessage_My]실시간 체결정보 응답중 에러가 발생하였습니다.");
-                    CommonFunction.WriteMessage(messagTextBox, resultMessage);
+                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(messageTextBox, "[Ws_OnMessage_My]실시간 체결정보 응답중 에러가 발생하였습니다.");
+                    CommonFunction.WriteMessage(messageTextBox, resultMessage);
                 }
                 else
                 {
@@ -128,8 +128,8 @@ namespace DalmeNo
             }
             catch (Exception ex)
             {
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "[Ws_OnMessage_My]실시간 체결정보 응답중 에러가 발생하였습니다." + ex.Message);
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "[Ws_OnMessage_My]실시간 체결정보 응답중 에러가 발생하였습니다." + ex.Message);
             }
         }
         private void loginUpbit()
@@ -146,9 +146,9 @@ namespace DalmeNo
                     string result = upbit.GetApiKeys();
                     if (result.IndexOf("error") > -1)
                     {
-                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                        CommonFunction.WriteMessage(messagTextBox, "업비트에 로그인에 실패하였습니다.");
-                        CommonFunction.WriteMessage(messagTextBox, result);
+                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                        CommonFunction.WriteMessage(messageTextBox, "업비트에 로그인에 실패하였습니다.");
+                        CommonFunction.WriteMessage(messageTextBox, result);
                         Common.isLogin = false;
                         loginButton.Enabled = true;
                         updateConnectionStatus();
@@ -163,8 +163,8 @@ namespace DalmeNo
                         loginButton.Enabled = false;
                         updateConnectionStatus();
                         nameLabel.Text = "업비트에 로그인 하였습니다.";
-                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                        CommonFunction.WriteMessage(messagTextBox, "업비트에 로그인되었습니다.");
+                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                        CommonFunction.WriteMessage(messageTextBox, "업비트에 로그인되었습니다.");
                         sendTelegramMessage("업비트에 로그인되었습니다.");
                         // After a successful login, balances, the market list and both streams are
                         // loaded before auto-start. This means trading rules start with data
@@ -194,8 +194,8 @@ namespace DalmeNo
                     Common.isLogin = false;
                     loginButton.Enabled = true;
                     updateConnectionStatus();
-                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(messagTextBox, "UPBIT_SECRET_KEY와 UPBIT_ACCESS_KEY를 입력하세요.");
+                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(messageTextBox, "UPBIT_SECRET_KEY와 UPBIT_ACCESS_KEY를 입력하세요.");
                     using (new CenterWinDialog(this))
                     {
                         MessageBox.Show("UPBIT_SECRET_KEY와 UPBIT_ACCESS_KEY를 입력하세요.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -207,8 +207,8 @@ namespace DalmeNo
                 Common.isLogin = false;
                 loginButton.Enabled = true;
                 updateConnectionStatus();
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "Upbit접속중 에러가 발생하였습니다." + ex.Message);
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "Upbit접속중 에러가 발생하였습니다." + ex.Message);
 
             }
 
@@ -333,8 +333,8 @@ namespace DalmeNo
                 getWebSocket();
 
 
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "매수대상종목을 조회 하었습니다.");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "매수대상종목을 조회 하었습니다.");
             }
             catch (Exception ex)
             {
@@ -346,23 +346,23 @@ namespace DalmeNo
             isRequestMarket = true;
             loadingPictureBox.Hide();
         }
-        private string getMarketName(string maket)
+        private string getMarketName(string market)
         {
             string marketName = "";
             // An unknown code yields an empty name rather than null.
-            UpbitModel.MarketCodes marketCodes = Common.marketList.Find(o => o.market == maket);
+            UpbitModel.MarketCodes marketCodes = Common.marketList.Find(o => o.market == market);
             if (marketCodes != null)
             {
                 marketName = marketCodes.korean_name;
             }
             return marketName;
         }
-        private UpbitModel.Ticker getTicker(string maket)
+        private UpbitModel.Ticker getTicker(string market)
         {
             UpbitModel.Ticker ticker = new UpbitModel.Ticker();
             try
             {
-                List<UpbitModel.Ticker> tickerList = upbit.GetTicker(maket);
+                List<UpbitModel.Ticker> tickerList = upbit.GetTicker(market);
                 // If several tickers come back, the last one is kept.
                 foreach (UpbitModel.Ticker item in tickerList)
                 {

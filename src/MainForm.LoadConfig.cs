@@ -189,7 +189,7 @@ namespace DalmeNo
                     : configModel.approveKeyTextBox ?? "";
                 if (string.IsNullOrEmpty(_approveKeyValue))
                 {
-                    string regKey = defaulValue.getRegistry("approveKey");
+                    string regKey = defaultValue.getRegistry("approveKey");
                     if (!string.IsNullOrEmpty(regKey)) _approveKeyValue = regKey;
                 }
                 _approveKeyVisible = false;
@@ -351,10 +351,10 @@ namespace DalmeNo
 
             autoDataGridView.Rows.Clear();
 
-            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-            CommonFunction.WriteMessage(messagTextBox, "자동매수/매도 한 종목이 리셋 되었습니다.");
-            CommonFunction.WriteMessage(messagTextBox, "자동매매 내역이 리셋 되었습니다.");
-            CommonFunction.WriteMessage(messagTextBox, "이제부터 종목 편입시 재매수 됩니다.");
+            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(messageTextBox, "자동매수/매도 한 종목이 리셋 되었습니다.");
+            CommonFunction.WriteMessage(messageTextBox, "자동매매 내역이 리셋 되었습니다.");
+            CommonFunction.WriteMessage(messageTextBox, "이제부터 종목 편입시 재매수 됩니다.");
         }
 
         private void buyResetButton_Click(object sender, EventArgs e)
@@ -402,9 +402,9 @@ namespace DalmeNo
                     return;
                 }
 
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "자동시작 설정이 완료 되었습니다.");
-                CommonFunction.WriteMessage(messagTextBox, "시스템 시작시 자동으로 매매를 시작합니다.");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "자동시작 설정이 완료 되었습니다.");
+                CommonFunction.WriteMessage(messageTextBox, "시스템 시작시 자동으로 매매를 시작합니다.");
                 using (new CenterWinDialog(this))
                 {
                     // The auto-start choice only persists once the settings are saved. Checking
@@ -505,14 +505,14 @@ namespace DalmeNo
                                     // failed send.
                                     if (!"True".Equals(systemInfo.ok))
                                     {
-                                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                        CommonFunction.WriteMessage(messagTextBox, "텔레그램 메시지 전송에 실패하였습니다.");
+                                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                        CommonFunction.WriteMessage(messageTextBox, "텔레그램 메시지 전송에 실패하였습니다.");
                                     }
                                 }
                                 catch (Exception ex)
                                 {
-                                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                    CommonFunction.WriteMessage(messagTextBox, String.Format("텔레그램 전송중 오류가 발생하였습니다.\r\n[{0}]", ex.Message));
+                                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                    CommonFunction.WriteMessage(messageTextBox, String.Format("텔레그램 전송중 오류가 발생하였습니다.\r\n[{0}]", ex.Message));
                                 }
                             }
                         }
@@ -521,7 +521,7 @@ namespace DalmeNo
             }
             catch (Exception ex)
             {
-                CommonFunction.WriteMessage(messagTextBox, String.Format("텔레그램 전송중 오류가 발생하였습니다.\r\n[{0}]", ex.Message));
+                CommonFunction.WriteMessage(messageTextBox, String.Format("텔레그램 전송중 오류가 발생하였습니다.\r\n[{0}]", ex.Message));
             }
         }
 
@@ -642,15 +642,15 @@ namespace DalmeNo
                         int resultVal = cancelOrder(order_no, "매수취소", itemCode, orderQty, double.Parse(order_price));
                         if (resultVal == 0)
                         {
-                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                            CommonFunction.WriteMessage(messagTextBox, "매수주문 취소가 성공하였습니다...");
-                            CommonFunction.WriteMessage(messagTextBox, "[매수취소요청][" + itemCode + "][" + itemName + "]");
+                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                            CommonFunction.WriteMessage(messageTextBox, "매수주문 취소가 성공하였습니다...");
+                            CommonFunction.WriteMessage(messageTextBox, "[매수취소요청][" + itemCode + "][" + itemName + "]");
                         }
                         else
                         {
-                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                            CommonFunction.WriteMessage(messagTextBox, "매수주문 취소가 실패하였습니다...");
-                            CommonFunction.WriteMessage(messagTextBox, "[매수취소요청][" + itemCode + "][" + itemName + "]");
+                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                            CommonFunction.WriteMessage(messageTextBox, "매수주문 취소가 실패하였습니다...");
+                            CommonFunction.WriteMessage(messageTextBox, "[매수취소요청][" + itemCode + "][" + itemName + "]");
                         }
                     }
                 }

@@ -135,13 +135,13 @@ namespace DalmeNo
             this.autoDataGridView["자동_수량", 0].Value = string.Format("{0:F8}", 수량);
             this.autoDataGridView["자동_금액", 0].Value = string.Format("{0:N0}", 금액);
 
-            CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-            CommonFunction.WriteMessage(this.messagTextBox, "[구분]" + 구분);
-            CommonFunction.WriteMessage(this.messagTextBox, "[종목코드]" + 종목코드);
-            CommonFunction.WriteMessage(this.messagTextBox, "[종목명]" + 종목명);
-            CommonFunction.WriteMessage(this.messagTextBox, "[주문수량]" + string.Format("{0:F8}", 수량));
-            CommonFunction.WriteMessage(this.messagTextBox, "[주문단가]" + string.Format("{0:F2}", 단가) + " 원");
-            CommonFunction.WriteMessage(this.messagTextBox, "[주문금액]" + string.Format("{0:F2}", 금액) + " 원");
+            CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(this.messageTextBox, "[구분]" + 구분);
+            CommonFunction.WriteMessage(this.messageTextBox, "[종목코드]" + 종목코드);
+            CommonFunction.WriteMessage(this.messageTextBox, "[종목명]" + 종목명);
+            CommonFunction.WriteMessage(this.messageTextBox, "[주문수량]" + string.Format("{0:F8}", 수량));
+            CommonFunction.WriteMessage(this.messageTextBox, "[주문단가]" + string.Format("{0:F2}", 단가) + " 원");
+            CommonFunction.WriteMessage(this.messageTextBox, "[주문금액]" + string.Format("{0:F2}", 금액) + " 원");
 
             string sendText = "";
             sendText += "[구분]" + 구분 + "\n";
@@ -173,14 +173,14 @@ namespace DalmeNo
             if (!String.IsNullOrEmpty(수익률))
             {
                 this.autoDataGridView["자동_수익률", 0].Value = 수익률;
-                CommonFunction.WriteMessage(this.messagTextBox, "[수익률]" + 수익률);
+                CommonFunction.WriteMessage(this.messageTextBox, "[수익률]" + 수익률);
                 sendText += "[수익률]" + 수익률 + "\n";
             }
             else
             {
                 수익률 = "0";
                 this.autoDataGridView["자동_수익률", 0].Value = 수익률;
-                CommonFunction.WriteMessage(this.messagTextBox, "[수익률]" + 수익률);
+                CommonFunction.WriteMessage(this.messageTextBox, "[수익률]" + 수익률);
                 sendText += "[수익률]" + 수익률 + "\n";
             }
             this.autoDataGridView.ClearSelection();
@@ -221,8 +221,8 @@ namespace DalmeNo
 
             // 3)전체종목매도
             allSellStock("전체종목매도");
-            CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-            CommonFunction.WriteMessage(this.messagTextBox, "전체종목매도가 실행되었습니다.");
+            CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(this.messageTextBox, "전체종목매도가 실행되었습니다.");
             this.sendTelegramMessage("전체종목매도가 실행되었습니다. ");
         }
 
@@ -330,9 +330,9 @@ namespace DalmeNo
                     this.isAllSell = false;
                     allSellStock("당일청산");
 
-                    CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(this.messagTextBox, "당일청산(매일) 프로세스가 실행 되었습니다.");
-                    CommonFunction.WriteMessage(this.messagTextBox, "전체종목을 매도합니다.(매도제외 종목은 제외됩니다.)");
+                    CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(this.messageTextBox, "당일청산(매일) 프로세스가 실행 되었습니다.");
+                    CommonFunction.WriteMessage(this.messageTextBox, "전체종목을 매도합니다.(매도제외 종목은 제외됩니다.)");
                     this.sendTelegramMessage("당일청산(매일) 프로세스가 실행 되었습니다. ");
                     this.sendTelegramMessage("전체종목을 매도합니다.(매도제외 종목은 제외됩니다.)");
                 }
@@ -388,9 +388,9 @@ namespace DalmeNo
                                     }
                                     else
                                     {
-                                        CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                                        CommonFunction.WriteMessage(this.messagTextBox, "자동주문(강제청산) 매도주문이 실패하였습니다.");
-                                        CommonFunction.WriteMessage(this.messagTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + error.ToString() + "]");
+                                        CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                                        CommonFunction.WriteMessage(this.messageTextBox, "자동주문(강제청산) 매도주문이 실패하였습니다.");
+                                        CommonFunction.WriteMessage(this.messageTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + error.ToString() + "]");
                                     }
                                 }
                             }
@@ -520,9 +520,9 @@ namespace DalmeNo
                 // API 호출 error
                 if (res.IndexOf("error") > -1)
                 {
-                    CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(this.messagTextBox, "매수주문이 실패하였습니다");
-                    CommonFunction.WriteMessage(this.messagTextBox, res);
+                    CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(this.messageTextBox, "매수주문이 실패하였습니다");
+                    CommonFunction.WriteMessage(this.messageTextBox, res);
                     error = 1;
                 }
                 else
@@ -540,8 +540,8 @@ namespace DalmeNo
             }
             catch (Exception e)
             {
-                CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(this.messagTextBox, string.Format("[buyOrder]오류가 발생하였습니다.\r\n[{0}]", e.Message));
+                CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(this.messageTextBox, string.Format("[buyOrder]오류가 발생하였습니다.\r\n[{0}]", e.Message));
                 error = 1;
             }
             return error;
@@ -584,9 +584,9 @@ namespace DalmeNo
                 // API 호출 error
                 if (res.IndexOf("error") > -1)
                 {
-                    CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(this.messagTextBox, "매도주문이 실패하였습니다");
-                    CommonFunction.WriteMessage(this.messagTextBox, res);
+                    CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(this.messageTextBox, "매도주문이 실패하였습니다");
+                    CommonFunction.WriteMessage(this.messageTextBox, res);
                     error = 1;
                 }
                 else
@@ -601,8 +601,8 @@ namespace DalmeNo
             }
             catch (Exception e)
             {
-                CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(this.messagTextBox, string.Format("[sellOrder]오류가 발생하였습니다.\r\n[{0}]", e.Message));
+                CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(this.messageTextBox, string.Format("[sellOrder]오류가 발생하였습니다.\r\n[{0}]", e.Message));
                 error = 1;
             }
             return error;
@@ -620,16 +620,16 @@ namespace DalmeNo
 
                 if (res.IndexOf("error") > -1)
                 {
-                    CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(this.messagTextBox, "주문취소가 실패하였습니다");
-                    CommonFunction.WriteMessage(this.messagTextBox, res);
+                    CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(this.messageTextBox, "주문취소가 실패하였습니다");
+                    CommonFunction.WriteMessage(this.messageTextBox, res);
                     error = 1;
                 }
                 else
                 {
-                    CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(this.messagTextBox, orderType + "가 성공하였습니다.");
-                    CommonFunction.WriteMessage(this.messagTextBox, "[" + orderType + "][" + market + "][" + itemName + "]");
+                    CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(this.messageTextBox, orderType + "가 성공하였습니다.");
+                    CommonFunction.WriteMessage(this.messageTextBox, "[" + orderType + "][" + market + "][" + itemName + "]");
 
                     // Quantity times price is for display only. For example, 2 × 1,500 gives
                     // 3,000.
@@ -642,8 +642,8 @@ namespace DalmeNo
             }
             catch (Exception e)
             {
-                CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(this.messagTextBox, string.Format("[cancelOrder]오류가 발생하였습니다.\r\n[{0}]", e.Message));
+                CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(this.messageTextBox, string.Format("[cancelOrder]오류가 발생하였습니다.\r\n[{0}]", e.Message));
                 error = 1;
             }
             return error;
@@ -885,8 +885,8 @@ namespace DalmeNo
             // shown instead.
             if (string.IsNullOrWhiteSpace(approveKey))
             {
-                CommonFunction.WriteMessage(this.messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(this.messagTextBox, "먼저 인증키 등록을 하시기 바랍니다.");
+                CommonFunction.WriteMessage(this.messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(this.messageTextBox, "먼저 인증키 등록을 하시기 바랍니다.");
                 this.tabControl3.SelectedTab = this.인증키등록;
                 return;
             }
@@ -926,8 +926,8 @@ namespace DalmeNo
                             periodTermLabel.Text = (string)result["term"];
                             periodApproveLabel.Text = (string)result["status"];
                             approveDescLabel.Text = message;
-                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                            CommonFunction.WriteMessage(messagTextBox, "인증키가 확인되었습니다.");
+                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                            CommonFunction.WriteMessage(messageTextBox, "인증키가 확인되었습니다.");
                             return;
                         }
                     }
@@ -942,9 +942,9 @@ namespace DalmeNo
             periodTermLabel.Text = "-";
             periodApproveLabel.Text = "미승인";
             approveDescLabel.Text = message;
-            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-            CommonFunction.WriteMessage(messagTextBox, "인증키 확인에 실패하였습니다.");
-            CommonFunction.WriteMessage(messagTextBox, message);
+            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(messageTextBox, "인증키 확인에 실패하였습니다.");
+            CommonFunction.WriteMessage(messageTextBox, message);
         }
 
         // 시작시 버전서버의 최신 버전 확인
@@ -953,16 +953,16 @@ namespace DalmeNo
             string newest = await UpdateForm.RequestNewestVersion();
             if (newest == null)
             {
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "버전 서버에 연결할 수 없어 버전 확인을 건너뜁니다.");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "버전 서버에 연결할 수 없어 버전 확인을 건너뜁니다.");
                 return;
             }
             if (!Constants.APP_VERSION.Equals(newest))
             {
                 _updateNotice = " - 새 버전(" + newest + ")이 있습니다";
                 updateConnectionStatus();
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "새 버전(" + newest + ")이 있습니다. '업데이트' 버튼을 확인하세요.");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "새 버전(" + newest + ")이 있습니다. '업데이트' 버튼을 확인하세요.");
             }
         }
 
@@ -978,7 +978,7 @@ namespace DalmeNo
         private void approveButton_Click(object sender, EventArgs e)
         {
             SyncVisibleKeyValues();
-            defaulValue.setRegistry("approveKey", _approveKeyValue);
+            defaultValue.setRegistry("approveKey", _approveKeyValue);
             checkApproveKey();
         }
 

@@ -230,8 +230,8 @@ namespace DalmeNo
                                 // 분할매수 할 종목이  있으면
                                 for (int index = 0; index < buyWaterItemList.Count; index++)
                                 {
-                                    ItemInfo Itemifo = buyWaterItemList[index];
-                                    if (itemCode.Equals(Itemifo.itemCode))
+                                    ItemInfo info = buyWaterItemList[index];
+                                    if (itemCode.Equals(info.itemCode))
                                     {
 
                                         // 주문중에 종목이 있으면
@@ -276,8 +276,8 @@ namespace DalmeNo
                                                 orderInfo.분할매수횟수 = waterCount.ToString() ?? "";
                                             }
 
-                                            ItemInfo ifo = new ItemInfo(itemCode, itemName);
-                                            buyWaterItemList.Add(ifo);
+                                            ItemInfo info = new ItemInfo(itemCode, itemName);
+                                            buyWaterItemList.Add(info);
                                             // State is saved after each successful stage so that a
                                             // restart resumes at the next stage instead of
                                             // repeating this one.
@@ -285,9 +285,9 @@ namespace DalmeNo
                                         }
                                         else
                                         {
-                                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                            CommonFunction.WriteMessage(messagTextBox, "분할매수 매수주문이 실패하였습니다.");
-                                            CommonFunction.WriteMessage(messagTextBox, "[분할매수 매수요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                            CommonFunction.WriteMessage(messageTextBox, "분할매수 매수주문이 실패하였습니다.");
+                                            CommonFunction.WriteMessage(messageTextBox, "[분할매수 매수요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
                                         }
                                         // After any buy attempt, successful or not, the message is
                                         // finished. No sell rule runs on the same tick as a buy
@@ -356,8 +356,8 @@ namespace DalmeNo
                                 // 분할매수 할 종목이  있으면
                                 for (int index = 0; index < buyWaterUpItemList.Count; index++)
                                 {
-                                    ItemInfo Itemifo = buyWaterUpItemList[index];
-                                    if (itemCode.Equals(Itemifo.itemCode))
+                                    ItemInfo info = buyWaterUpItemList[index];
+                                    if (itemCode.Equals(info.itemCode))
                                     {
 
                                         // 주문중에 종목이 있으면
@@ -393,15 +393,15 @@ namespace DalmeNo
                                                 orderInfo.분할매수횟수이익 = waterUpCount.ToString() ?? "";
                                             }
 
-                                            ItemInfo ifo = new ItemInfo(itemCode, itemName);
-                                            buyWaterUpItemList.Add(ifo);
+                                            ItemInfo info = new ItemInfo(itemCode, itemName);
+                                            buyWaterUpItemList.Add(info);
                                             saveOrder();
 
                                         }else
                                         {
-                                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                            CommonFunction.WriteMessage(messagTextBox, "불타기 매수주문이 실패하였습니다.");
-                                            CommonFunction.WriteMessage(messagTextBox, "[불타기 매수요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                            CommonFunction.WriteMessage(messageTextBox, "불타기 매수주문이 실패하였습니다.");
+                                            CommonFunction.WriteMessage(messageTextBox, "[불타기 매수요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
                                         }
                                         // As with staged buys, any rise-buy attempt ends
                                         // processing for this message.
@@ -458,9 +458,9 @@ namespace DalmeNo
 
                                             if (res1 != 0)
                                             {
-                                                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                                CommonFunction.WriteMessage(messagTextBox, "자동주문 매도주문이 실패하였습니다.");
-                                                CommonFunction.WriteMessage(messagTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                                CommonFunction.WriteMessage(messageTextBox, "자동주문 매도주문이 실패하였습니다.");
+                                                CommonFunction.WriteMessage(messageTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
 
                                             }
 
@@ -681,9 +681,9 @@ namespace DalmeNo
                                         int res1 = sellOrder("매도주문(분할매도이익실현)", itemCode, availableQuantity, bugaPrice);
                                         if (res1 != 0)
                                         {
-                                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                            CommonFunction.WriteMessage(messagTextBox, "자동주문 매도주문이 실패하였습니다.");
-                                            CommonFunction.WriteMessage(messagTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                            CommonFunction.WriteMessage(messageTextBox, "자동주문 매도주문이 실패하였습니다.");
+                                            CommonFunction.WriteMessage(messageTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
 
                                         }
                                         else
@@ -802,8 +802,8 @@ namespace DalmeNo
                                                 {
                                                     quantityToDiv = availableQuantity;
                                                 }
-                                                ItemInfo ifo = new ItemInfo(itemCode, itemName);
-                                                buyWaterItemList.Add(ifo);
+                                                ItemInfo info = new ItemInfo(itemCode, itemName);
+                                                buyWaterItemList.Add(info);
 
                                                 // The stage counter and remainder are recorded and
                                                 // saved only when the exchange takes the sell. The
@@ -946,8 +946,8 @@ namespace DalmeNo
                                                 {
                                                     quantityToDiv = availableQuantity;
                                                 }
-                                                ItemInfo ifo = new ItemInfo(itemCode, itemName);
-                                                divideLossItemList.Add(ifo);
+                                                ItemInfo info = new ItemInfo(itemCode, itemName);
+                                                divideLossItemList.Add(info);
                                                 // As on the profit side, the stage advances and state
                                                 // is saved only when the exchange takes the sell.
                                                 int res1 = sellOrder("매도주문(분할매도손실" + cutIndex.ToString() + ")", itemCode, quantityToDiv, bugaPrice);
@@ -996,9 +996,9 @@ namespace DalmeNo
                                             }
                                         }else
                                         {
-                                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                            CommonFunction.WriteMessage(messagTextBox, "매도주문(손실제한)이 실패하였습니다.");
-                                            CommonFunction.WriteMessage(messagTextBox, "[매도주문(손실제한) 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                            CommonFunction.WriteMessage(messageTextBox, "매도주문(손실제한)이 실패하였습니다.");
+                                            CommonFunction.WriteMessage(messageTextBox, "[매도주문(손실제한) 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
 
                                         }
                                     }
@@ -1018,8 +1018,8 @@ namespace DalmeNo
             {
                 // Parse errors from grid cells, missing columns and order errors all end up here.
                 // The rest of the message is skipped, and the error is shown in the message box.
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, string.Format("[Ws_OnMessage]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, string.Format("[Ws_OnMessage]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
             }
         }
     }

@@ -198,10 +198,10 @@ namespace DalmeNo
             loadConfig();
 
             // 저장 완료 메시지
-            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
             // The completion message comes only after both the write and the reload have returned.
             // If either throws, the user sees no success line.
-            CommonFunction.WriteMessage(messagTextBox, "설정정보가 시스템에 저장완료 되었습니다.");
+            CommonFunction.WriteMessage(messageTextBox, "설정정보가 시스템에 저장완료 되었습니다.");
         }
 
         /// <summary>

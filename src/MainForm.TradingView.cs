@@ -44,7 +44,7 @@ namespace DalmeNo
                 g.AlternatingRowsDefaultCellStyle.BackColor = altBg;
             }
         }
-        private DefaultValue defaulValue = new DefaultValue();
+        private DefaultValue defaultValue = new DefaultValue();
         private HogaPrice hogaPrice = new HogaPrice();
         bool isFirstAuto = true;
 
@@ -174,12 +174,12 @@ namespace DalmeNo
             loadOrder();
             loadAutoConfig();
 
-            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-            CommonFunction.WriteMessage(messagTextBox, "자동매매 프로그램이 실행되었습니다.");
-            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-            CommonFunction.WriteMessage(messagTextBox, "1. 먼저 '업비트 로그인' 버튼을 클릭 합니다.");
-            CommonFunction.WriteMessage(messagTextBox, "2. 자동매매 주문설정 항목들을 셋팅 합니다.");
-            CommonFunction.WriteMessage(messagTextBox, "3. '자동매매 시작' 버튼을 클릭합니다.");
+            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(messageTextBox, "자동매매 프로그램이 실행되었습니다.");
+            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(messageTextBox, "1. 먼저 '업비트 로그인' 버튼을 클릭 합니다.");
+            CommonFunction.WriteMessage(messageTextBox, "2. 자동매매 주문설정 항목들을 셋팅 합니다.");
+            CommonFunction.WriteMessage(messageTextBox, "3. '자동매매 시작' 버튼을 클릭합니다.");
             // isFirstAuto is cleared only after the config has been loaded.
             isFirstAuto = false;
             this.Text = Constants.PROGRAM_ALIAS + " v_1.0.8";
@@ -213,8 +213,8 @@ namespace DalmeNo
 
         private void stopCondition()
         {
-            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-            CommonFunction.WriteMessage(messagTextBox, "자동매매가 중지되었습니다.");
+            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+            CommonFunction.WriteMessage(messageTextBox, "자동매매가 중지되었습니다.");
             // The stop message is written before the login check, so it appears even when stopping
             // is refused because there is no login.
             if (!Common.isLogin)
@@ -237,8 +237,8 @@ namespace DalmeNo
             var key = !string.IsNullOrWhiteSpace(USER_MEMBER?.approveKey) ? USER_MEMBER.approveKey : _approveKeyValue;
             if (string.IsNullOrWhiteSpace(key))
             {
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "pelnevex 키값이 확인되지 않아 pelnevex 서버 접속을 할 수 없습니다.");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "pelnevex 키값이 확인되지 않아 pelnevex 서버 접속을 할 수 없습니다.");
                 return;
             }
 
@@ -277,9 +277,9 @@ namespace DalmeNo
             {
                 mangoClient.Stop();
                 updateMangoStatus("disconnected");
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "pelnevex 서버와 정상적으로 웹소켓 연결이 종료 되었습니다.");
-                CommonFunction.WriteMessage(messagTextBox, "다시 접속하시려면 '자동매매 시작' 버튼을 클릭 하세요.");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "pelnevex 서버와 정상적으로 웹소켓 연결이 종료 되었습니다.");
+                CommonFunction.WriteMessage(messageTextBox, "다시 접속하시려면 '자동매매 시작' 버튼을 클릭 하세요.");
             }
             // The mutex is released even when the socket was already down, so the key can be used
             // again.
@@ -369,10 +369,10 @@ namespace DalmeNo
                     isTrading = false;
                     highSearchButton.Enabled = false;
                     allSellStockButton.Enabled = false;
-                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(messagTextBox, "해당인증키는 이미 다른 프로그램에서 접속중입니다.");
-                    CommonFunction.WriteMessage(messagTextBox, "1개의 인증키당 1개의 접속만 허용됩니다.");
-                    CommonFunction.WriteMessage(messagTextBox, "인증키와 이중접속여부 확인 바랍니다.");
+                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(messageTextBox, "해당인증키는 이미 다른 프로그램에서 접속중입니다.");
+                    CommonFunction.WriteMessage(messageTextBox, "1개의 인증키당 1개의 접속만 허용됩니다.");
+                    CommonFunction.WriteMessage(messageTextBox, "인증키와 이중접속여부 확인 바랍니다.");
                     // BeginInvoke shows the dialog after this handler returns, so the
                     // stopCondition call below is not held up by a modal box.
                     this.BeginInvoke(new Action(() =>
@@ -383,26 +383,26 @@ namespace DalmeNo
                 else if ("FORCE_DISCONNECT".Equals(wsData.type))
                 {
                     updateMangoStatus("force_disconnect");
-                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(messagTextBox, "pelnevex 웹소켓이 강제 종료되었습니다.");
-                    CommonFunction.WriteMessage(messagTextBox, "인증키를 확인해 주세요.");
+                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(messageTextBox, "pelnevex 웹소켓이 강제 종료되었습니다.");
+                    CommonFunction.WriteMessage(messageTextBox, "인증키를 확인해 주세요.");
                     stopCondition();
                 }
                 else if ("NOT_VALID".Equals(wsData.type))
                 {
                     updateMangoStatus("invalid");
-                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(messagTextBox, "pelnevex 인증키가 유효하지 않습니다.");
-                    CommonFunction.WriteMessage(messagTextBox, "인증키를 확인해 주세요.");
-                    CommonFunction.WriteMessage(messagTextBox, "접속을 종료합니다.");
+                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(messageTextBox, "pelnevex 인증키가 유효하지 않습니다.");
+                    CommonFunction.WriteMessage(messageTextBox, "인증키를 확인해 주세요.");
+                    CommonFunction.WriteMessage(messageTextBox, "접속을 종료합니다.");
                     stopCondition();
                 }
                 else if ("CONNECT_SUCCESS".Equals(wsData.type))
                 {
                     updateMangoStatus("connected");
-                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(messagTextBox, "pelnevex 서버와 정상적으로 웹소켓 연결 되었습니다.");
-                    CommonFunction.WriteMessage(messagTextBox, "트레이딩뷰 웹훅 수신 대기중입니다.");
+                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(messageTextBox, "pelnevex 서버와 정상적으로 웹소켓 연결 되었습니다.");
+                    CommonFunction.WriteMessage(messageTextBox, "트레이딩뷰 웹훅 수신 대기중입니다.");
                 }
                 else
                 {
@@ -423,15 +423,15 @@ namespace DalmeNo
                     tradingViewGridView["tradingview_message", 0].Value = requestMsg;
 
 
-                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(messagTextBox, "[구분]" + "트레이딩뷰 신호수신");
-                    CommonFunction.WriteMessage(messagTextBox, "[거래소]" + wsData.exchange);
-                    CommonFunction.WriteMessage(messagTextBox, "[종목명]" + wsData.tickername);
-                    CommonFunction.WriteMessage(messagTextBox, "[종목코드]" + wsData.ticker);
-                    CommonFunction.WriteMessage(messagTextBox, "[주문가격]" + wsData.price);
-                    CommonFunction.WriteMessage(messagTextBox, "[주문구분]" + wsData.action);
-                    CommonFunction.WriteMessage(messagTextBox, "[접수시간]" + now);
-                    CommonFunction.WriteMessage(messagTextBox, "[메시지]" + requestMsg);
+                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(messageTextBox, "[구분]" + "트레이딩뷰 신호수신");
+                    CommonFunction.WriteMessage(messageTextBox, "[거래소]" + wsData.exchange);
+                    CommonFunction.WriteMessage(messageTextBox, "[종목명]" + wsData.tickername);
+                    CommonFunction.WriteMessage(messageTextBox, "[종목코드]" + wsData.ticker);
+                    CommonFunction.WriteMessage(messageTextBox, "[주문가격]" + wsData.price);
+                    CommonFunction.WriteMessage(messageTextBox, "[주문구분]" + wsData.action);
+                    CommonFunction.WriteMessage(messageTextBox, "[접수시간]" + now);
+                    CommonFunction.WriteMessage(messageTextBox, "[메시지]" + requestMsg);
 
                     string sendMessage = "";
                     sendMessage += "[구분]" + "트레이딩뷰 신호수신" + "\n";
@@ -447,8 +447,8 @@ namespace DalmeNo
 
                     if ("UPBIT".Equals(wsData.exchange) == false)
                     {
-                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                        CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문] 지원하지 않는 거래소입니다: " + wsData.exchange);
+                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                        CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문] 지원하지 않는 거래소입니다: " + wsData.exchange);
                         return;
                     }
 
@@ -457,8 +457,8 @@ namespace DalmeNo
                     // this point and is caught by the outer handler.
                     if (wsData.ticker.EndsWith("KRW") == false)
                     {
-                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                        CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문] KRW 만 지원 합니다.: " + wsData.ticker);
+                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                        CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문] KRW 만 지원 합니다.: " + wsData.ticker);
                         return;
                     }
 
@@ -469,14 +469,14 @@ namespace DalmeNo
                     // processing before any order is placed.
                     if (string.IsNullOrWhiteSpace(wsData.price) || !double.TryParse(wsData.price, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out currentPrice))
                     {
-                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                        CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]신호가 수신되었으나 주문가격(price) 값이 정확하지 않습니다.\r\n[" + wsData.price + "]");
+                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                        CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]신호가 수신되었으나 주문가격(price) 값이 정확하지 않습니다.\r\n[" + wsData.price + "]");
                         return;
                     }
                     if (string.IsNullOrWhiteSpace(wsData.action))
                     {
-                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                        CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]신호가 수신되었으나 주문구분(action) 값이 없습니다.[" + wsData.action + "]");
+                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                        CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]신호가 수신되었으나 주문구분(action) 값이 없습니다.[" + wsData.action + "]");
                         return;
                     }
                     // Action was lower-cased earlier, so "BUY" and "Open" also count as buys, and
@@ -485,8 +485,8 @@ namespace DalmeNo
                     bool isSell = wsData.action == "sell" || wsData.action == "close";
                     if (!isBuy && !isSell)
                     {
-                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                        CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]신호가 수신되었으나 주문구분(action) 값이 정확하지 않습니다.(buy,sell,open,close)[" + wsData.action + "]");
+                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                        CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]신호가 수신되었으나 주문구분(action) 값이 정확하지 않습니다.(buy,sell,open,close)[" + wsData.action + "]");
                         return;
                     }
 
@@ -519,8 +519,8 @@ namespace DalmeNo
                                     if (exceptMarketDataGridView["제외_종목코드", r].Value != null &&
                                         종목코드.Equals(exceptMarketDataGridView["제외_종목코드", r].Value.ToString()))
                                     {
-                                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                        CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]매수제외 종목으로 매수하지 않습니다.[" + 종목코드 + "]");
+                                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                        CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]매수제외 종목으로 매수하지 않습니다.[" + 종목코드 + "]");
                                         return;
                                     }
                                 }
@@ -543,16 +543,16 @@ namespace DalmeNo
 
                             if (!ok)
                             {
-                                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]매수대상 종목이 아니어서 매수하지 않습니다.[" + 종목코드 + "]");
+                                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]매수대상 종목이 아니어서 매수하지 않습니다.[" + 종목코드 + "]");
                                 return;
                             }
                             buyOrderTradingView(wsData, 종목코드, currentPrice);
                         }
                         else
                         {
-                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                            CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]매수 수신되었으나 자동매수 설정이 아닙니다.[" + 종목코드 + "]");
+                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                            CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]매수 수신되었으나 자동매수 설정이 아닙니다.[" + 종목코드 + "]");
                         }
                     }
                     else if (isSell)
@@ -563,16 +563,16 @@ namespace DalmeNo
                         }
                         else
                         {
-                            CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                            CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]매도 수신되었으나 자동매도 설정이 아닙니다.[" + 종목코드 + "]");
+                            CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                            CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]매도 수신되었으나 자동매도 설정이 아닙니다.[" + 종목코드 + "]");
                         }
                     }
                 }
             }
             catch (Exception e)
             {
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]오류가 발생하였습니다.\r\n[" + e.Message + "]");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]오류가 발생하였습니다.\r\n[" + e.Message + "]");
             }
         }
 
@@ -628,8 +628,8 @@ namespace DalmeNo
 
                                 string logMsg = string.Format("[트레이딩뷰 매도][{0}][가격:{1}][수량:{2}]", 종목코드, 현재가, sellSu);
 
-                                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                CommonFunction.WriteMessage(messagTextBox, logMsg);
+                                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                CommonFunction.WriteMessage(messageTextBox, logMsg);
 
                                 // Only the first matching row is sold. On success the grid shows
                                 // zero available at once, so a repeated signal finds nothing to
@@ -646,15 +646,15 @@ namespace DalmeNo
                         }
                     }
 
-                    CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                    CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 매도] 보유잔고에 해당 종목이 없습니다.[" + 종목코드 + "]");
+                    CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                    CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 매도] 보유잔고에 해당 종목이 없습니다.[" + 종목코드 + "]");
                 }
                 return 1;
             }
             catch (Exception ex)
             {
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 매도] 오류가 발생하였습니다.\r\n[" + ex.Message + "]");
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 매도] 오류가 발생하였습니다.\r\n[" + ex.Message + "]");
                 return 1;
             }
         }
@@ -735,18 +735,18 @@ namespace DalmeNo
                                     // Going over either cap blocks the buy by clearing 매수가능시간.
                                     if (tradingviewMaxCheckBox.Checked && currentPurchaseAmount > tradingMaxPrice)
                                     {
-                                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                        CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]트레이딩뷰 분할매수 최대한도를 초과 하였습니다.");
-                                        CommonFunction.WriteMessage(messagTextBox, "[종목명]" + wsData.ticker);
+                                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                        CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]트레이딩뷰 분할매수 최대한도를 초과 하였습니다.");
+                                        CommonFunction.WriteMessage(messageTextBox, "[종목명]" + wsData.ticker);
                                         매수가능시간 = false;
                                         기존매수종목 = false;
                                         break;
                                     }
                                     if (tradingviewMaxCountCheckBox.Checked && 트레이딩뷰매수횟수 >= tradingMaxCount)
                                     {
-                                        CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                                        CommonFunction.WriteMessage(messagTextBox, "[트레이딩뷰 주문]트레이딩뷰 분할매수 최대횟수를 초과 하였습니다.");
-                                        CommonFunction.WriteMessage(messagTextBox, "[종목명]" + wsData.ticker);
+                                        CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                                        CommonFunction.WriteMessage(messageTextBox, "[트레이딩뷰 주문]트레이딩뷰 분할매수 최대횟수를 초과 하였습니다.");
+                                        CommonFunction.WriteMessage(messageTextBox, "[종목명]" + wsData.ticker);
                                         매수가능시간 = false;
                                         기존매수종목 = false;
                                         break;
@@ -829,8 +829,8 @@ namespace DalmeNo
             }
             catch (Exception ex)
             {
-                CommonFunction.WriteMessage(messagTextBox, "-------------------------------------------");
-                CommonFunction.WriteMessage(messagTextBox, string.Format("[트레이딩뷰 주문]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
+                CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
+                CommonFunction.WriteMessage(messageTextBox, string.Format("[트레이딩뷰 주문]오류가 발생하였습니다.\r\n[{0}]", ex.Message));
                 return 1;
             }
         }

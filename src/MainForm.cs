@@ -89,7 +89,7 @@ namespace DalmeNo {
         private GroupBox groupBox5;
         private Button stopButton;
         private GroupBox groupBox6;
-        private TextBox messagTextBox;
+        private TextBox messageTextBox;
         private TableLayoutPanel tableLayoutPanel10;
         private NumericUpDown stopLossNumericUpDown;
         private CheckBox stopLossCheckBox;

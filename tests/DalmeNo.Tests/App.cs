@@ -253,7 +253,7 @@ namespace DalmeNo.Tests
             }
         }
 
-        public string Log { get { return Ui(() => C<TextBox>("messagTextBox").Text); } }
+        public string Log { get { return Ui(() => C<TextBox>("messageTextBox").Text); } }
         string Tail() { string l = Log; return l.Length > 2000 ? l.Substring(l.Length - 2000) : l; }
 
         public T C<T>(string name) { return (T)Field(name); }
