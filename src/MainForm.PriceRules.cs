@@ -168,59 +168,59 @@ namespace DalmeNo
                             {
                                 // Stage selection: only the stage whose number equals the current
                                 // count is considered, so stages run strictly in order 1 to 5. If
-                                // no enabled stage matches, dataAmount stays 0 and no order is
+                                // no enabled stage matches, stageAmount stays 0 and no order is
                                 // placed.
-                                double datarate = 0;
-                                double dataAmount = 0;
+                                double stageRate = 0;
+                                double stageAmount = 0;
                                 if (waterCheckBox1.Checked && waterCount == 0)
                                 {
-                                    datarate = (double)waterRateNumericUpDown1.Value;
+                                    stageRate = (double)waterRateNumericUpDown1.Value;
                                     // Fixed-amount mode uses the spin box value in won as the
                                     // order amount.
-                                    dataAmount = (int)waterCountNumericUpDown1.Value;
+                                    stageAmount = (int)waterCountNumericUpDown1.Value;
                                     if (waterRadioButton1.Checked)
                                     {
                                         // Percent mode sizes the buy from the current purchase
                                         // total. For example, 1,000,000 invested with 10 percent
                                         // gives 100,000. The percent is truncated to a whole
                                         // number first.
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown1.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown1.Value) * 0.01));
                                     }
                                 }
                                 else if (waterCheckBox2.Checked && waterCount == 1)
                                 {
-                                    datarate = (double)waterRateNumericUpDown2.Value;
-                                    dataAmount = (int)waterCountNumericUpDown2.Value;
+                                    stageRate = (double)waterRateNumericUpDown2.Value;
+                                    stageAmount = (int)waterCountNumericUpDown2.Value;
                                     if (waterRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown2.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown2.Value) * 0.01));
                                     }
                                 }
                                 else if (waterCheckBox3.Checked && waterCount == 2)
                                 {
-                                    datarate = (double)waterRateNumericUpDown3.Value;
-                                    dataAmount = (int)waterCountNumericUpDown3.Value;
+                                    stageRate = (double)waterRateNumericUpDown3.Value;
+                                    stageAmount = (int)waterCountNumericUpDown3.Value;
                                     if (waterRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown3.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown3.Value) * 0.01));
                                     }
                                 }
                                 else if (waterCheckBox4.Checked && waterCount == 3)
                                 {
-                                    datarate = (double)waterRateNumericUpDown4.Value;
-                                    dataAmount = (int)waterCountNumericUpDown4.Value;
+                                    stageRate = (double)waterRateNumericUpDown4.Value;
+                                    stageAmount = (int)waterCountNumericUpDown4.Value;
                                     if (waterRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown4.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown4.Value) * 0.01));
                                     }
                                 }
                                 else if (waterCheckBox5.Checked && waterCount == 4)
                                 {
-                                    datarate = (double)waterRateNumericUpDown5.Value;
-                                    dataAmount = (int)waterCountNumericUpDown5.Value;
+                                    stageRate = (double)waterRateNumericUpDown5.Value;
+                                    stageAmount = (int)waterCountNumericUpDown5.Value;
                                     if (waterRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown5.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterPercentNumericUpDown5.Value) * 0.01));
                                     }
                                 }
                                 // An item already in buyWaterItemList has had a staged buy or
@@ -242,13 +242,13 @@ namespace DalmeNo
                                 // Staged buys fire on a drop: rate must be at or below the stage
                                 // rate. For example, a stage rate of -5 buys once the position is
                                 // down 5 percent or more.
-                                if (isWater && rate <= datarate && dataAmount > 0 && isTrading && autoBuyCheckBox.Checked)
+                                if (isWater && rate <= stageRate && stageAmount > 0 && isTrading && autoBuyCheckBox.Checked)
                                 {
 
                                     // Quantity is the amount divided by price, converted to a
                                     // whole number. Convert.ToInt64 rounds to the nearest integer,
                                     // so 100,000 / 30,000 = 3.33 gives 3, and 0.6 gives 1.
-                                    decimal quantityToOrder = (Decimal)Convert.ToInt64((dataAmount) / curPrice);
+                                    decimal quantityToOrder = (Decimal)Convert.ToInt64((stageAmount) / curPrice);
 
                                     // When the price is large against the amount, the quantity can
                                     // round to 0. No order is placed then, and the stage counter
@@ -256,13 +256,13 @@ namespace DalmeNo
                                     if (quantityToOrder > 0)
                                     {
 
-                                        int res1 = buyOrder("매수주문(분할)",itemCode, quantityToOrder, curPrice, dataAmount);
+                                        int buyResult = buyOrder("매수주문(분할)",itemCode, quantityToOrder, curPrice, stageAmount);
 
 
                                         // Only a successful order advances the stage counter,
                                         // marks the row, updates the order record and blocks the
                                         // item. The next stage then needs its own rate threshold.
-                                        if (res1 == 0)
+                                        if (buyResult == 0)
                                         {
                                             // 매수 체결 인덱스 증가
                                             waterCount++;
@@ -287,7 +287,7 @@ namespace DalmeNo
                                         {
                                             CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
                                             CommonFunction.WriteMessage(messageTextBox, "분할매수 매수주문이 실패하였습니다.");
-                                            CommonFunction.WriteMessage(messageTextBox, "[분할매수 매수요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                            CommonFunction.WriteMessage(messageTextBox, "[분할매수 매수요청 실패][" + itemCode + "][" + itemName + "][" + buyResult.ToString() + "]");
                                         }
                                         // After any buy attempt, successful or not, the message is
                                         // finished. No sell rule runs on the same tick as a buy
@@ -302,51 +302,51 @@ namespace DalmeNo
                             {
                                 // Same stage logic as the staged buy above, but driven by
                                 // waterUpCount and the rise settings.
-                                double datarate = 0;
-                                double dataAmount = 0;
+                                double stageRate = 0;
+                                double stageAmount = 0;
                                 if (waterUpCheckBox1.Checked && waterUpCount == 0)
                                 {
-                                    datarate = (double)waterUpRateNumericUpDown1.Value;
-                                    dataAmount = (int)waterUpCountNumericUpDown1.Value;
+                                    stageRate = (double)waterUpRateNumericUpDown1.Value;
+                                    stageAmount = (int)waterUpCountNumericUpDown1.Value;
                                     if (waterUpRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown1.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown1.Value) * 0.01));
                                     }
                                 }
                                 else if (waterUpCheckBox2.Checked && waterUpCount == 1)
                                 {
-                                    datarate = (double)waterUpRateNumericUpDown2.Value;
-                                    dataAmount = (int)waterUpCountNumericUpDown2.Value;
+                                    stageRate = (double)waterUpRateNumericUpDown2.Value;
+                                    stageAmount = (int)waterUpCountNumericUpDown2.Value;
                                     if (waterUpRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown2.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown2.Value) * 0.01));
                                     }
                                 }
                                 else if (waterUpCheckBox3.Checked && waterUpCount == 2)
                                 {
-                                    datarate = (double)waterUpRateNumericUpDown3.Value;
-                                    dataAmount = (int)waterUpCountNumericUpDown3.Value;
+                                    stageRate = (double)waterUpRateNumericUpDown3.Value;
+                                    stageAmount = (int)waterUpCountNumericUpDown3.Value;
                                     if (waterUpRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown3.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown3.Value) * 0.01));
                                     }
                                 }
                                 else if (waterUpCheckBox4.Checked && waterUpCount == 3)
                                 {
-                                    datarate = (double)waterUpRateNumericUpDown4.Value;
-                                    dataAmount = (int)waterUpCountNumericUpDown4.Value;
+                                    stageRate = (double)waterUpRateNumericUpDown4.Value;
+                                    stageAmount = (int)waterUpCountNumericUpDown4.Value;
                                     if (waterUpRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown4.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown4.Value) * 0.01));
                                     }
                                 }
                                 else if (waterUpCheckBox5.Checked && waterUpCount == 4)
                                 {
-                                    datarate = (double)waterUpRateNumericUpDown5.Value;
-                                    dataAmount = (int)waterUpCountNumericUpDown5.Value;
+                                    stageRate = (double)waterUpRateNumericUpDown5.Value;
+                                    stageAmount = (int)waterUpCountNumericUpDown5.Value;
                                     if (waterUpRadioButton1.Checked)
                                     {
-                                        dataAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown5.Value) * 0.01));
+                                        stageAmount = (int)(purchaseTotalPrice * (((int)waterUpPercentNumericUpDown5.Value) * 0.01));
                                     }
                                 }
                                 // Rise buys use their own block list, buyWaterUpItemList. A staged
@@ -367,19 +367,19 @@ namespace DalmeNo
                                 }
                                 // Rise buys fire on a gain: rate must be at or above the stage
                                 // rate.
-                                if (isWaterUp && rate >= datarate && dataAmount > 0 && isTrading && autoBuyCheckBox.Checked)
+                                if (isWaterUp && rate >= stageRate && stageAmount > 0 && isTrading && autoBuyCheckBox.Checked)
                                 {
 
                                     // Same whole-unit rounding as the staged buy: amount divided
                                     // by current price, rounded to the nearest integer.
-                                    decimal quantityToOrder = (Decimal)Convert.ToInt64((dataAmount) / curPrice);
+                                    decimal quantityToOrder = (Decimal)Convert.ToInt64((stageAmount) / curPrice);
 
                                     if (quantityToOrder > 0)
                                     {
 
-                                        int res1 = buyOrder("매수주문(불타기)", itemCode, quantityToOrder, curPrice, dataAmount);
+                                        int buyResult = buyOrder("매수주문(불타기)", itemCode, quantityToOrder, curPrice, stageAmount);
 
-                                        if (res1 == 0)
+                                        if (buyResult == 0)
                                         {
 
                                             waterUpCount++;
@@ -401,7 +401,7 @@ namespace DalmeNo
                                         {
                                             CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
                                             CommonFunction.WriteMessage(messageTextBox, "불타기 매수주문이 실패하였습니다.");
-                                            CommonFunction.WriteMessage(messageTextBox, "[불타기 매수요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                            CommonFunction.WriteMessage(messageTextBox, "[불타기 매수요청 실패][" + itemCode + "][" + itemName + "][" + buyResult.ToString() + "]");
                                         }
                                         // As with staged buys, any rise-buy attempt ends
                                         // processing for this message.
@@ -413,10 +413,6 @@ namespace DalmeNo
                             // 자동매도가 체크되어 있으면
                             if (isTrading && autoSellAllCheckBox.Checked && availableQuantity > 0)
                             {
-                                // Every sell below is priced at the last traded price from this
-                                // message.
-                                double bugaPrice = curPrice;
-
                                 // 트레일링
                                 if (sellTypeCheckBox3.Checked)
                                 {
@@ -429,23 +425,23 @@ namespace DalmeNo
                                     // this item. A stored low of exactly 0 is also read as not
                                     // armed.
                                     double targetRateLoss = (targetRateLossObj == null || string.IsNullOrEmpty(targetRateLossObj.ToString())) ? 0 : double.Parse(targetRateLossObj.ToString());
-                                    double stopRate2 = (stopRateObj == null || string.IsNullOrEmpty(stopRateObj.ToString())) ? 0 : double.Parse(stopRateObj.ToString());
+                                    double stopBaseRate = (stopRateObj == null || string.IsNullOrEmpty(stopRateObj.ToString())) ? 0 : double.Parse(stopRateObj.ToString());
 
 
                                     // 스탑기준율과 트레일링 등록여부로 포함
                                     if (targetRateLoss != 0)
                                     {
                                         // 손실STOP 낮음
-                                        if (rate > stopRate2)
+                                        if (rate > stopBaseRate)
                                         {
 
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
                                                 // Tradable quantity is zeroed and saved before the
                                                 // sell is sent, whatever the result. This keeps
                                                 // later ticks from sending the same sell again.
-                                                orderModel1.매매가능수량 = "0";
+                                                orderInfo.매매가능수량 = "0";
                                             }
 
                                             stockDataGridView["잔고_가능수량", i].Value = "0";
@@ -453,31 +449,30 @@ namespace DalmeNo
                                             saveOrder();
 
 
-                                            int res1 = sellOrder("매도주문(트레일링스탑손실)", itemCode, availableQuantity, curPrice);
+                                            int sellResult = sellOrder("매도주문(트레일링스탑손실)", itemCode, availableQuantity, curPrice);
                                             availableQuantity = 0;
 
-                                            if (res1 != 0)
+                                            if (sellResult != 0)
                                             {
                                                 CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
                                                 CommonFunction.WriteMessage(messageTextBox, "자동주문 매도주문이 실패하였습니다.");
-                                                CommonFunction.WriteMessage(messageTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                                CommonFunction.WriteMessage(messageTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + sellResult.ToString() + "]");
 
                                             }
 
                                         }
                                         else if (rate < targetRateLoss)
                                         {
-                                            double stopRate3 = (double)stopProfitNumericUpDown3.Value;
-                                            double rate4 = rate + stopRate3;
+                                            double newStopBaseRate = rate + stopRate;
 
                                             stockDataGridView["잔고_목표수익율손실", i].Value = string.Format("{0:F2}", rate);
-                                            stockDataGridView["잔고_스탑기준율손실", i].Value = string.Format("{0:F2}", rate4);
+                                            stockDataGridView["잔고_스탑기준율손실", i].Value = string.Format("{0:F2}", newStopBaseRate);
 
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
-                                                orderModel1.목표수익율손실 = string.Format("{0:F2}", rate);
-                                                orderModel1.스탑기준율손실 = string.Format("{0:F2}", rate4);
+                                                orderInfo.목표수익율손실 = string.Format("{0:F2}", rate);
+                                                orderInfo.스탑기준율손실 = string.Format("{0:F2}", newStopBaseRate);
                                             }
                                             saveOrder();
 
@@ -492,20 +487,19 @@ namespace DalmeNo
                                         // the item.
                                         if (rate <= startRate)
                                         {
-                                            double stopRate3 = (double)stopProfitNumericUpDown3.Value;
-                                            double rate4 = rate + stopRate3;
+                                            double newStopBaseRate = rate + stopRate;
 
                                             stockDataGridView["잔고_구분", i].Value = "트레일링손실";
                                             stockDataGridView["잔고_목표수익율손실", i].Value = string.Format("{0:F2}", rate);
                                             stockDataGridView["잔고_구분", i].Style.BackColor = Color.LightGray;
-                                            stockDataGridView["잔고_스탑기준율손실", i].Value = string.Format("{0:F2}", rate4);
+                                            stockDataGridView["잔고_스탑기준율손실", i].Value = string.Format("{0:F2}", newStopBaseRate);
 
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
-                                                orderModel1.구분 = "트레일링손실";
-                                                orderModel1.목표수익율손실 = string.Format("{0:F2}", rate);
-                                                orderModel1.스탑기준율손실 = string.Format("{0:F2}", rate4);
+                                                orderInfo.구분 = "트레일링손실";
+                                                orderInfo.목표수익율손실 = string.Format("{0:F2}", rate);
+                                                orderInfo.스탑기준율손실 = string.Format("{0:F2}", newStopBaseRate);
                                             }
                                             saveOrder();
 
@@ -532,30 +526,30 @@ namespace DalmeNo
                                     if (stockDataGridView["잔고_구분", i].Value.ToString().Equals("트레일링"))
                                     {
                                         double targetRate = double.Parse(stockDataGridView["잔고_목표수익율", i].Value.ToString());
-                                        double stopRate2 = double.Parse(stockDataGridView["잔고_스탑기준율", i].Value.ToString());
+                                        double stopBaseRate = double.Parse(stockDataGridView["잔고_스탑기준율", i].Value.ToString());
 
 
                                         // Worked example with start 5 and a stop setting of -2.
                                         // Arming at 6 gives high 6 and stop 4. At 9 the values
                                         // become 9 and 7. A drop to 6.8 is below 7 and sells.
-                                        if (rate < stopRate2)
+                                        if (rate < stopBaseRate)
                                         {
 
-                                            int res1 = sellOrder("매도주문(트레일링스탑)", itemCode, availableQuantity, curPrice);
+                                            int sellResult = sellOrder("매도주문(트레일링스탑)", itemCode, availableQuantity, curPrice);
                                             // On success the row and order record are marked as
                                             // closed at a profit with no tradable quantity left.
                                             // On failure nothing changes, so the next tick tries
                                             // again.
-                                            if (res1 == 0)
+                                            if (sellResult == 0)
                                             {
                                                 stockDataGridView["잔고_가능수량", i].Value = "0";
                                                 stockDataGridView["잔고_구분", i].Value = "이익청산";
 
-                                                OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                                if (orderModel1 != null)
+                                                OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                                if (orderInfo != null)
                                                 {
-                                                    orderModel1.구분 = "이익청산";
-                                                    orderModel1.매매가능수량 = "0";
+                                                    orderInfo.구분 = "이익청산";
+                                                    orderInfo.매매가능수량 = "0";
                                                 }
                                                 availableQuantity = 0;
                                             }
@@ -564,19 +558,18 @@ namespace DalmeNo
                                         }
                                         else if (rate > targetRate)
                                         {
-                                            double stopRate3 = (double)stopProfitNumericUpDown.Value;
-                                            double rate4 = rate + stopRate3;
+                                            double newStopBaseRate = rate + stopRate;
 
                                             stockDataGridView["잔고_목표수익율", i].Value = string.Format("{0:F2}",rate);
-                                            stockDataGridView["잔고_스탑기준율", i].Value = string.Format("{0:F2}", rate4);
+                                            stockDataGridView["잔고_스탑기준율", i].Value = string.Format("{0:F2}", newStopBaseRate);
 
 
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
-                                                orderModel1.구분 = orderModel1.구분;
-                                                orderModel1.목표수익율 = string.Format("{0:F2}", rate);
-                                                orderModel1.스탑기준율 = string.Format("{0:F2}", rate4);
+                                                orderInfo.구분 = orderInfo.구분;
+                                                orderInfo.목표수익율 = string.Format("{0:F2}", rate);
+                                                orderInfo.스탑기준율 = string.Format("{0:F2}", newStopBaseRate);
                                             }
                                             saveOrder();
 
@@ -591,20 +584,19 @@ namespace DalmeNo
                                         // status is what routes later ticks into the branch above.
                                         if (rate >= startRate)
                                         {
-                                            double stopRate3 = (double)stopProfitNumericUpDown.Value;
-                                            double rate4 = rate + stopRate3;
+                                            double newStopBaseRate = rate + stopRate;
 
                                             stockDataGridView["잔고_구분", i].Value = "트레일링";
                                             stockDataGridView["잔고_목표수익율", i].Value = string.Format("{0:F2}", rate);
                                             stockDataGridView["잔고_구분", i].Style.BackColor = Color.LightGray;
-                                            stockDataGridView["잔고_스탑기준율", i].Value = string.Format("{0:F2}", rate4);
+                                            stockDataGridView["잔고_스탑기준율", i].Value = string.Format("{0:F2}", newStopBaseRate);
 
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
-                                                orderModel1.구분 = "트레일링";
-                                                orderModel1.목표수익율 = string.Format("{0:F2}", rate);
-                                                orderModel1.스탑기준율 = string.Format("{0:F2}", rate4);
+                                                orderInfo.구분 = "트레일링";
+                                                orderInfo.목표수익율 = string.Format("{0:F2}", rate);
+                                                orderInfo.스탑기준율 = string.Format("{0:F2}", newStopBaseRate);
                                             }
                                             saveOrder();
 
@@ -621,14 +613,14 @@ namespace DalmeNo
                                     double takeProfit = (double)takeProfitNumericUpDown.Value;
                                     if (rate >= takeProfit)
                                     {
-                                        int res1 = sellOrder("매도주문(이익실현)", itemCode, availableQuantity, bugaPrice);
+                                        int sellResult = sellOrder("매도주문(이익실현)", itemCode, availableQuantity, curPrice);
 
-                                        if (res1 == 0)
+                                        if (sellResult == 0)
                                         {
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
-                                                orderModel1.매매가능수량 = "0";
+                                                orderInfo.매매가능수량 = "0";
                                             }
                                             availableQuantity = 0;
                                         }
@@ -642,14 +634,14 @@ namespace DalmeNo
 
                                     if (rate >= waterResetRate)
                                     {
-                                        int res1 = sellOrder("매도주문(분할매수이익실현)", itemCode, availableQuantity, bugaPrice);
+                                        int sellResult = sellOrder("매도주문(분할매수이익실현)", itemCode, availableQuantity, curPrice);
 
-                                        if (res1 == 0)
+                                        if (sellResult == 0)
                                         {
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
-                                                orderModel1.매매가능수량 = "0";
+                                                orderInfo.매매가능수량 = "0";
                                             }
                                             availableQuantity = 0;
                                         }
@@ -678,35 +670,34 @@ namespace DalmeNo
                                     // sell zeroes the tradable quantity, as the other full sells do.
                                     if (divideResetSellCheckBox.Checked && availableQuantity > 0 && cutIndex > 0 && rate < resetSellRate)
                                     {
-                                        int res1 = sellOrder("매도주문(분할매도이익실현)", itemCode, availableQuantity, bugaPrice);
-                                        if (res1 != 0)
+                                        int sellResult = sellOrder("매도주문(분할매도이익실현)", itemCode, availableQuantity, curPrice);
+                                        if (sellResult != 0)
                                         {
                                             CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
                                             CommonFunction.WriteMessage(messageTextBox, "자동주문 매도주문이 실패하였습니다.");
-                                            CommonFunction.WriteMessage(messageTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                            CommonFunction.WriteMessage(messageTextBox, "[자동주문 매도요청 실패][" + itemCode + "][" + itemName + "][" + sellResult.ToString() + "]");
 
                                         }
                                         else
                                         {
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
-                                                orderModel1.매매가능수량 = "0";
+                                                orderInfo.매매가능수량 = "0";
                                             }
                                             availableQuantity = 0;
                                         }
                                     }
                                     if (availableQuantity > 0)
                                     {
-                                        double tempRate = rate;
                                         // Pre-check that the rate reaches at least one stage rate
                                         // before a stage is chosen. The stage actually sold is
                                         // still decided by cutIndex below.
-                                        if (tempRate >= div1Rate || tempRate >= div2Rate || tempRate >= div3Rate || tempRate >= div4Rate || tempRate >= div5Rate)
+                                        if (rate >= div1Rate || rate >= div2Rate || rate >= div3Rate || rate >= div4Rate || rate >= div5Rate)
                                         {
 
                                             decimal quantityToDiv = 0;
-                                            if (divideCheckBox1.Checked && tempRate >= div1Rate && cutIndex == 0)
+                                            if (divideCheckBox1.Checked && rate >= div1Rate && cutIndex == 0)
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
@@ -727,7 +718,7 @@ namespace DalmeNo
                                                 
                                                 cutIndex = 1;
                                             }
-                                            else if (divideCheckBox2.Checked && tempRate >= div2Rate && cutIndex == 1)
+                                            else if (divideCheckBox2.Checked && rate >= div2Rate && cutIndex == 1)
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
@@ -740,7 +731,7 @@ namespace DalmeNo
 
                                                 cutIndex = 2;
                                             }
-                                            else if (divideCheckBox3.Checked && tempRate >= div3Rate && cutIndex == 2)
+                                            else if (divideCheckBox3.Checked && rate >= div3Rate && cutIndex == 2)
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
@@ -753,7 +744,7 @@ namespace DalmeNo
 
                                                 cutIndex = 3;
                                             }
-                                            else if (divideCheckBox4.Checked && tempRate >= div4Rate && cutIndex == 3)
+                                            else if (divideCheckBox4.Checked && rate >= div4Rate && cutIndex == 3)
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
@@ -766,7 +757,7 @@ namespace DalmeNo
 
                                                 cutIndex = 4;
                                             }
-                                            else if (divideCheckBox5.Checked && tempRate >= div5Rate && cutIndex == 4)
+                                            else if (divideCheckBox5.Checked && rate >= div5Rate && cutIndex == 4)
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
@@ -810,8 +801,8 @@ namespace DalmeNo
                                                 // remainder keeps its decimal places, for example
                                                 // 1.6 left is stored and shown as "1.6", and that
                                                 // text is what the next tick parses back.
-                                                int res1 = sellOrder("매도주문(분할매도이익" + cutIndex.ToString() + ")", itemCode, quantityToDiv, bugaPrice);
-                                                if (res1 == 0)
+                                                int sellResult = sellOrder("매도주문(분할매도이익" + cutIndex.ToString() + ")", itemCode, quantityToDiv, curPrice);
+                                                if (sellResult == 0)
                                                 {
                                                     availableQuantity -= quantityToDiv;
                                                     stockDataGridView["잔고_가능수량", i].Value = string.Format("{0:#,##0.########}", availableQuantity);
@@ -819,12 +810,12 @@ namespace DalmeNo
                                                     stockDataGridView["잔고_구분", i].Style.BackColor = Color.Yellow;
                                                     stockDataGridView["잔고_분할매도횟수", i].Value = cutIndex.ToString() ?? "";
 
-                                                    OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                                    if (orderModel1 != null)
+                                                    OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                                    if (orderInfo != null)
                                                     {
-                                                        orderModel1.구분 = "분할매도이익";
-                                                        orderModel1.분할매도횟수 = cutIndex.ToString() ?? "";
-                                                        orderModel1.매매가능수량 = string.Format("{0:#,##0.########}", availableQuantity);
+                                                        orderInfo.구분 = "분할매도이익";
+                                                        orderInfo.분할매도횟수 = cutIndex.ToString() ?? "";
+                                                        orderInfo.매매가능수량 = string.Format("{0:#,##0.########}", availableQuantity);
                                                     }
                                                     saveOrder();
                                                 }
@@ -850,15 +841,14 @@ namespace DalmeNo
                                     int cutIndex = divideLossCount;
                                     if (availableQuantity > 0)
                                     {
-                                        double tempRate = rate;
                                         // Pre-check that the rate is at or below at least one
                                         // stage rate. The eligible stage is still fixed by
                                         // cutIndex.
-                                        if (tempRate <= div1Rate || tempRate <= div2Rate || tempRate <= div3Rate || tempRate <= div4Rate || tempRate <= div5Rate)
+                                        if (rate <= div1Rate || rate <= div2Rate || rate <= div3Rate || rate <= div4Rate || rate <= div5Rate)
                                         {
 
                                             decimal quantityToDiv = 0;
-                                            if (divideLossCheckBox1.Checked && tempRate <= div1Rate && cutIndex == 0)
+                                            if (divideLossCheckBox1.Checked && rate <= div1Rate && cutIndex == 0)
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
@@ -873,7 +863,7 @@ namespace DalmeNo
                                                 }
                                                 cutIndex = 1;
                                             }
-                                            else if (divideLossCheckBox2.Checked && tempRate <= div2Rate && cutIndex == 1)
+                                            else if (divideLossCheckBox2.Checked && rate <= div2Rate && cutIndex == 1)
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
@@ -886,7 +876,7 @@ namespace DalmeNo
                                                 
                                                 cutIndex = 2;
                                             }
-                                            else if (divideLossCheckBox3.Checked && tempRate <= div3Rate && cutIndex == 2)
+                                            else if (divideLossCheckBox3.Checked && rate <= div3Rate && cutIndex == 2)
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
@@ -899,7 +889,7 @@ namespace DalmeNo
 
                                                 cutIndex = 3;
                                             }
-                                            else if (divideLossCheckBox4.Checked && tempRate <= div4Rate && cutIndex == 3)
+                                            else if (divideLossCheckBox4.Checked && rate <= div4Rate && cutIndex == 3)
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
@@ -912,7 +902,7 @@ namespace DalmeNo
 
                                                 cutIndex = 4;
                                             }
-                                            else if (divideLossCheckBox5.Checked && tempRate <= div5Rate && cutIndex == 4)
+                                            else if (divideLossCheckBox5.Checked && rate <= div5Rate && cutIndex == 4)
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
@@ -950,8 +940,8 @@ namespace DalmeNo
                                                 divideLossItemList.Add(info);
                                                 // As on the profit side, the stage advances and state
                                                 // is saved only when the exchange takes the sell.
-                                                int res1 = sellOrder("매도주문(분할매도손실" + cutIndex.ToString() + ")", itemCode, quantityToDiv, bugaPrice);
-                                                if (res1 == 0)
+                                                int sellResult = sellOrder("매도주문(분할매도손실" + cutIndex.ToString() + ")", itemCode, quantityToDiv, curPrice);
+                                                if (sellResult == 0)
                                                 {
                                                     availableQuantity -= quantityToDiv;
                                                     stockDataGridView["잔고_가능수량", i].Value = string.Format("{0:#,##0.########}", availableQuantity);
@@ -959,12 +949,12 @@ namespace DalmeNo
                                                     stockDataGridView["잔고_구분", i].Style.BackColor = Color.LightCoral;
                                                     stockDataGridView["잔고_분할매도횟수손실", i].Value = cutIndex.ToString() ?? "";
 
-                                                    OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                                    if (orderModel1 != null)
+                                                    OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                                    if (orderInfo != null)
                                                     {
-                                                        orderModel1.구분 = "분할매도손실";
-                                                        orderModel1.분할매도횟수손실 = cutIndex.ToString() ?? "";
-                                                        orderModel1.매매가능수량 = string.Format("{0:#,##0.########}", availableQuantity);
+                                                        orderInfo.구분 = "분할매도손실";
+                                                        orderInfo.분할매도횟수손실 = cutIndex.ToString() ?? "";
+                                                        orderInfo.매매가능수량 = string.Format("{0:#,##0.########}", availableQuantity);
                                                     }
                                                     saveOrder();
                                                 }
@@ -983,22 +973,22 @@ namespace DalmeNo
                                     if (rate <= stopLoss)
                                     {
 
-                                        int res1 = sellOrder("매도주문(손실제한)", itemCode, availableQuantity, bugaPrice);
+                                        int sellResult = sellOrder("매도주문(손실제한)", itemCode, availableQuantity, curPrice);
                                         // Only a success zeroes the tradable quantity in the
                                         // record. After a failure the same sell is attempted again
                                         // on the next tick that meets the limit.
-                                        if (res1 == 0)
+                                        if (sellResult == 0)
                                         {
-                                            OrderModel orderModel1 = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
-                                            if (orderModel1 != null)
+                                            OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
+                                            if (orderInfo != null)
                                             {
-                                                orderModel1.매매가능수량 = "0";
+                                                orderInfo.매매가능수량 = "0";
                                             }
                                         }else
                                         {
                                             CommonFunction.WriteMessage(messageTextBox, "-------------------------------------------");
                                             CommonFunction.WriteMessage(messageTextBox, "매도주문(손실제한)이 실패하였습니다.");
-                                            CommonFunction.WriteMessage(messageTextBox, "[매도주문(손실제한) 실패][" + itemCode + "][" + itemName + "][" + res1.ToString() + "]");
+                                            CommonFunction.WriteMessage(messageTextBox, "[매도주문(손실제한) 실패][" + itemCode + "][" + itemName + "][" + sellResult.ToString() + "]");
 
                                         }
                                     }
