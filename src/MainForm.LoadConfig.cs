@@ -29,10 +29,7 @@ namespace DalmeNo
 
             if (!string.IsNullOrEmpty(data))
             {
-                if (!string.IsNullOrEmpty(data))
-                {
-                    configModel = (ConfigModel)JsonConvert.DeserializeObject<ConfigModel>(data);
-                }
+                configModel = JsonConvert.DeserializeObject<ConfigModel>(data);
 
                 // Boolean fields are stored as text and parsed with Convert.ToBoolean. Only "True"
                 // or "False" (any case) are accepted. A null field gives false, and any other text
@@ -42,7 +39,7 @@ namespace DalmeNo
                 // Numeric fields are stored as text and parsed through double before the decimal
                 // cast. double.Parse uses the current culture's decimal separator. Assigning a
                 // value outside the control's Minimum/Maximum throws ArgumentOutOfRangeException.
-                onceAmountNumericUpDown.Value = (decimal)double.Parse((string)configModel.onceAmountNumericUpDown);
+                onceAmountNumericUpDown.Value = (decimal)double.Parse(configModel.onceAmountNumericUpDown);
                 totalCountNumericUpDown.Value = (decimal)double.Parse(configModel.totalCountNumericUpDown);
 
                 autoBuyCheckBox.Checked = Convert.ToBoolean(configModel.autoBuyCheckBox);
@@ -493,12 +490,12 @@ namespace DalmeNo
                         client.Timeout = TimeSpan.FromSeconds(5);
                         using (var response = await client.PostAsync(telegramSendUrl, content))
                         {
-                            using (HttpContent Hc = response.Content)
+                            using (HttpContent responseContent = response.Content)
                             {
                                 try
                                 {
-                                    var JsonString = await Hc.ReadAsStringAsync();
-                                    SystemInfo systemInfo = new SystemInfo(JsonString);
+                                    var json = await responseContent.ReadAsStringAsync();
+                                    SystemInfo systemInfo = new SystemInfo(json);
 
                                     // The API's "ok" field is compared as the text "True". Any
                                     // other value, including a missing one, is reported as a

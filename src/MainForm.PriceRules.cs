@@ -248,7 +248,7 @@ namespace DalmeNo
                                     // Quantity is the amount divided by price, converted to a
                                     // whole number. Convert.ToInt64 rounds to the nearest integer,
                                     // so 100,000 / 30,000 = 3.33 gives 3, and 0.6 gives 1.
-                                    decimal quantityToOrder = (Decimal)Convert.ToInt64((stageAmount) / curPrice);
+                                    decimal quantityToOrder = Convert.ToInt64(stageAmount / curPrice);
 
                                     // When the price is large against the amount, the quantity can
                                     // round to 0. No order is placed then, and the stage counter
@@ -267,13 +267,13 @@ namespace DalmeNo
                                             // 매수 체결 인덱스 증가
                                             waterCount++;
                                             stockDataGridView["잔고_구분", i].Value = "분할매수";
-                                            stockDataGridView["잔고_분할매수횟수", i].Value = waterCount.ToString() ?? "";
+                                            stockDataGridView["잔고_분할매수횟수", i].Value = waterCount.ToString();
                                             stockDataGridView["잔고_구분", i].Style.BackColor = Color.Yellow;
                                             OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
                                             if (orderInfo != null)
                                             {
                                                 orderInfo.구분 = "분할매수";
-                                                orderInfo.분할매수횟수 = waterCount.ToString() ?? "";
+                                                orderInfo.분할매수횟수 = waterCount.ToString();
                                             }
 
                                             ItemInfo info = new ItemInfo(itemCode, itemName);
@@ -372,7 +372,7 @@ namespace DalmeNo
 
                                     // Same whole-unit rounding as the staged buy: amount divided
                                     // by current price, rounded to the nearest integer.
-                                    decimal quantityToOrder = (Decimal)Convert.ToInt64((stageAmount) / curPrice);
+                                    decimal quantityToOrder = Convert.ToInt64(stageAmount / curPrice);
 
                                     if (quantityToOrder > 0)
                                     {
@@ -384,13 +384,13 @@ namespace DalmeNo
 
                                             waterUpCount++;
                                             stockDataGridView["잔고_구분", i].Value = "불타기";
-                                            stockDataGridView["잔고_분할매수횟수이익", i].Value = waterUpCount.ToString() ?? "";
+                                            stockDataGridView["잔고_분할매수횟수이익", i].Value = waterUpCount.ToString();
                                             stockDataGridView["잔고_구분", i].Style.BackColor = Color.Orange;
                                             OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
                                             if (orderInfo != null)
                                             {
                                                 orderInfo.구분 = "불타기";
-                                                orderInfo.분할매수횟수이익 = waterUpCount.ToString() ?? "";
+                                                orderInfo.분할매수횟수이익 = waterUpCount.ToString();
                                             }
 
                                             ItemInfo info = new ItemInfo(itemCode, itemName);
@@ -567,7 +567,6 @@ namespace DalmeNo
                                             OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
                                             if (orderInfo != null)
                                             {
-                                                orderInfo.구분 = orderInfo.구분;
                                                 orderInfo.목표수익율 = string.Format("{0:F2}", rate);
                                                 orderInfo.스탑기준율 = string.Format("{0:F2}", newStopBaseRate);
                                             }
@@ -706,7 +705,7 @@ namespace DalmeNo
                                                     // example, 2.5 held at 20 percent gives 0.5. The
                                                     // value goes through a double string and is parsed
                                                     // back to decimal, exponent form such as 2E-05 too.
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown1.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown1.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -722,7 +721,7 @@ namespace DalmeNo
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown2.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown2.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -735,7 +734,7 @@ namespace DalmeNo
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown3.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown3.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -748,7 +747,7 @@ namespace DalmeNo
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown4.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown4.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -761,7 +760,7 @@ namespace DalmeNo
                                             {
                                                 if (divideRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown5.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideCountNumericUpDown5.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -808,13 +807,13 @@ namespace DalmeNo
                                                     stockDataGridView["잔고_가능수량", i].Value = string.Format("{0:#,##0.########}", availableQuantity);
                                                     stockDataGridView["잔고_구분", i].Value = "매도이익";
                                                     stockDataGridView["잔고_구분", i].Style.BackColor = Color.Yellow;
-                                                    stockDataGridView["잔고_분할매도횟수", i].Value = cutIndex.ToString() ?? "";
+                                                    stockDataGridView["잔고_분할매도횟수", i].Value = cutIndex.ToString();
 
                                                     OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
                                                     if (orderInfo != null)
                                                     {
                                                         orderInfo.구분 = "분할매도이익";
-                                                        orderInfo.분할매도횟수 = cutIndex.ToString() ?? "";
+                                                        orderInfo.분할매도횟수 = cutIndex.ToString();
                                                         orderInfo.매매가능수량 = string.Format("{0:#,##0.########}", availableQuantity);
                                                     }
                                                     saveOrder();
@@ -855,7 +854,7 @@ namespace DalmeNo
                                                     // Percent mode takes a share of the total held
                                                     // quantity, truncating the percent to a whole
                                                     // number.
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown1.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown1.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -867,7 +866,7 @@ namespace DalmeNo
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown2.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown2.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -880,7 +879,7 @@ namespace DalmeNo
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown3.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown3.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -893,7 +892,7 @@ namespace DalmeNo
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown4.Value) * 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) * (((int)divideLossCountNumericUpDown4.Value) * 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -906,7 +905,7 @@ namespace DalmeNo
                                             {
                                                 if (divideLossRadioButton1.Checked)
                                                 {
-                                                    quantityToDiv = decimal.Parse((((double)quantity) *(((int)divideLossCountNumericUpDown5.Value)* 0.01)).ToString() ?? "", NumberStyles.Float);
+                                                    quantityToDiv = decimal.Parse((((double)quantity) *(((int)divideLossCountNumericUpDown5.Value)* 0.01)).ToString(), NumberStyles.Float);
                                                 }
                                                 else
                                                 {
@@ -947,13 +946,13 @@ namespace DalmeNo
                                                     stockDataGridView["잔고_가능수량", i].Value = string.Format("{0:#,##0.########}", availableQuantity);
                                                     stockDataGridView["잔고_구분", i].Value = "분할매도손실";
                                                     stockDataGridView["잔고_구분", i].Style.BackColor = Color.LightCoral;
-                                                    stockDataGridView["잔고_분할매도횟수손실", i].Value = cutIndex.ToString() ?? "";
+                                                    stockDataGridView["잔고_분할매도횟수손실", i].Value = cutIndex.ToString();
 
                                                     OrderModel orderInfo = Common.orderList.Find(o => o.종목코드.Equals(itemCode));
                                                     if (orderInfo != null)
                                                     {
                                                         orderInfo.구분 = "분할매도손실";
-                                                        orderInfo.분할매도횟수손실 = cutIndex.ToString() ?? "";
+                                                        orderInfo.분할매도횟수손실 = cutIndex.ToString();
                                                         orderInfo.매매가능수량 = string.Format("{0:#,##0.########}", availableQuantity);
                                                     }
                                                     saveOrder();

@@ -147,25 +147,20 @@ namespace DalmeNo
             buyTime2Picker2.CustomFormat = "HH:mm";
 
             // Only the time part of these picker values is used, and the date is ignored.
-            DateTime recDate = new DateTime(2010, 1, 1, 0, 0, 0);
-            buyTime2Picker1.Value = recDate;
-            DateTime recDate23 = new DateTime(2010, 1, 1, 23, 59, 0);
-            buyTime2Picker2.Value = recDate23;
+            buyTime2Picker1.Value = new DateTime(2010, 1, 1, 0, 0, 0);
+            buyTime2Picker2.Value = new DateTime(2010, 1, 1, 23, 59, 0);
 
             buyTimePicker1.Format = DateTimePickerFormat.Time;
             buyTimePicker1.ShowUpDown = true;
             buyTimePicker1.Format = DateTimePickerFormat.Custom;
             buyTimePicker1.CustomFormat = "HH:mm";
-            DateTime recDate2 = new DateTime(2010, 1, 1, 6, 0, 0);
-
-            buyTimePicker1.Value = recDate2;
+            buyTimePicker1.Value = new DateTime(2010, 1, 1, 6, 0, 0);
 
             allSellDateTimePicker.Format = DateTimePickerFormat.Time;
             allSellDateTimePicker.ShowUpDown = true;
             allSellDateTimePicker.Format = DateTimePickerFormat.Custom;
             allSellDateTimePicker.CustomFormat = "HH:mm";
-            DateTime recDate5 = new DateTime(2010, 1, 1, 23, 59, 0);
-            allSellDateTimePicker.Value = recDate5;
+            allSellDateTimePicker.Value = new DateTime(2010, 1, 1, 23, 59, 0);
 
 
             loadConfig();
@@ -182,7 +177,7 @@ namespace DalmeNo
             CommonFunction.WriteMessage(messageTextBox, "3. '자동매매 시작' 버튼을 클릭합니다.");
             // isFirstAuto is cleared only after the config has been loaded.
             isFirstAuto = false;
-            this.Text = Constants.PROGRAM_ALIAS + " v_1.0.8";
+            this.Text = Constants.PROGRAM_ALIAS + " v_" + Constants.APP_VERSION;
 
             // These buttons stay disabled until the version check run from Application_Idle
             // finishes.
@@ -334,7 +329,7 @@ namespace DalmeNo
                 connectionStatusLabel.Image = _imgRed;
                 connectionStatusLabel.Text = "업비트 미연결";
             }
-            this.Text = Constants.PROGRAM_ALIAS + " v_1.0.8" + accountSuffix + _updateNotice;
+            this.Text = Constants.PROGRAM_ALIAS + " v_" + Constants.APP_VERSION + accountSuffix + _updateNotice;
         }
 
         private void blinkTimer_Tick(object sender, EventArgs e)
@@ -813,7 +808,7 @@ namespace DalmeNo
                                         if (주문 != null)
                                         {
                                             주문.구분 = "트레이딩뷰분할매수";
-                                            주문.트레이딩뷰매수횟수 = 트레이딩뷰매수횟수.ToString() ?? "";
+                                            주문.트레이딩뷰매수횟수 = 트레이딩뷰매수횟수.ToString();
                                         }
                                         saveOrder();
                                     }
