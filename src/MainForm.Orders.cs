@@ -200,10 +200,10 @@ namespace DalmeNo
         private void manualButton_Click(object sender, EventArgs e)
         {            
             string weburl = "https://manual.example/book"; // 접속하고자 하는 URL
-            ProcessStartInfo Info = new ProcessStartInfo();
-            Info.FileName = @weburl;
-            Info.UseShellExecute = true;
-            Process.Start(Info);
+            ProcessStartInfo info = new ProcessStartInfo();
+            info.FileName = weburl;
+            info.UseShellExecute = true;
+            Process.Start(info);
         }
 
         private void allSellStockButton_Click(object sender, EventArgs e)
@@ -291,14 +291,12 @@ namespace DalmeNo
         private void timer1_Tick(object sender, EventArgs e)
         {
             string currDate = DateTime.Now.ToString("MM-dd(ddd) HH:mm:ss");
-            string day = DateTime.Now.ToString("HH:mm:ss");
-            string day2 = DateTime.Now.ToString("HHmmss");
-            string day3 = DateTime.Now.ToString("mm");
-            string day4 = DateTime.Now.ToString("ss");
-            string day5 = this.allSellDateTimePicker.Value.ToString("HH") + this.allSellDateTimePicker.Value.ToString("mm");
-            string day6 = DateTime.Now.ToString("HHmm");
+            string nowTime = DateTime.Now.ToString("HHmmss");
+            string nowSecond = DateTime.Now.ToString("ss");
+            string allSellTime = this.allSellDateTimePicker.Value.ToString("HH") + this.allSellDateTimePicker.Value.ToString("mm");
+            string nowHourMinute = DateTime.Now.ToString("HHmm");
             this.timerLabel.Text = currDate;
-            // The buy reset time is the picker's HHmm plus "30". It matches day2 only at second 30
+            // The buy reset time is the picker's HHmm plus "30". It matches nowTime only at second 30
             // of that minute, so a tick that skips that second misses the reset for the day.
             string buyTime = this.buyTimePicker1.Value.ToString("HH") + this.buyTimePicker1.Value.ToString("mm") + "30";
 
@@ -306,7 +304,7 @@ namespace DalmeNo
             // HHmmss read as a number is divisible by 500 only when the last three digits are 000
             // or 500, so this is true once every five minutes at second 00 (e.g. 10:05:00 gives
             // 100500). It fires only if a tick lands on that exact second.
-            if (this.isTrading && int.Parse(day2) % 500 == 0)
+            if (this.isTrading && int.Parse(nowTime) % 500 == 0)
             {
                 isAccount = true;
                 isAccount2 = true;
@@ -315,13 +313,13 @@ namespace DalmeNo
 
             daySellStop();
 
-            if (this.buyTimeCheckBox.Checked && buyTime.Equals(day2))
+            if (this.buyTimeCheckBox.Checked && buyTime.Equals(nowTime))
             {
                 buyResetItem();
             }
 
             // 전체종목매도
-            if (day5.Equals(day6) && !day4.Equals("00"))
+            if (allSellTime.Equals(nowHourMinute) && !nowSecond.Equals("00"))
             {
                 // isAllSell latches after the first run, so liquidation happens once per window.
                 // It is re-armed on any tick outside the window.
@@ -344,7 +342,7 @@ namespace DalmeNo
 
             // Holdings and open orders are scanned only on even seconds, so at most about every
             // other tick.
-            if (this.isTrading && int.Parse(day2) % 2 == 0)
+            if (this.isTrading && int.Parse(nowTime) % 2 == 0)
             {
                 // 시간손절
                 if (this.timeSellCheckBox.Checked)
@@ -375,14 +373,14 @@ namespace DalmeNo
                                     int error = this.sellOrder("매도주문(강제청산)", itemCode, 주문가능수량, 현재가);
                                     if (error == 0)
                                     {
-                                        OrderModel ret3 = Common.orderList.Find(order => order.종목코드.Equals(itemCode));
-                                        if (ret3 != null)
+                                        OrderModel orderInfo = Common.orderList.Find(order => order.종목코드.Equals(itemCode));
+                                        if (orderInfo != null)
                                         {
                                             // Available quantity is zeroed in both the order list
                                             // and the grid. This keeps the next even-second pass
                                             // from selling the same holding again before the
                                             // account refresh.
-                                            ret3.매매가능수량 = "0";
+                                            orderInfo.매매가능수량 = "0";
                                         }
                                         stockDataGridView["잔고_가능수량", i].Value = "0";
                                     }
@@ -713,15 +711,15 @@ namespace DalmeNo
             }
 
             // 같은 종목이 있으면 제거한 후 다시 추가
-            AutoConfigModel ret = Common.autoConfigList.Find(o => o.종목코드.Equals(inputCode) && o.구분.Equals("매수종목"));
-            if (ret != null) { Common.autoConfigList.Remove(ret); }
-            AutoConfigModel ret2 = new AutoConfigModel("매수종목", true, inputCode, inputName);
-            Common.autoConfigList.Add(ret2);
+            AutoConfigModel existing = Common.autoConfigList.Find(o => o.종목코드.Equals(inputCode) && o.구분.Equals("매수종목"));
+            if (existing != null) { Common.autoConfigList.Remove(existing); }
+            AutoConfigModel model = new AutoConfigModel("매수종목", true, inputCode, inputName);
+            Common.autoConfigList.Add(model);
 
             // The whole list is rewritten to the file after every change, so the file always
             // mirrors memory.
-            string temp = JsonConvert.SerializeObject(Common.autoConfigList);
-            CommonFunction.WriteFile(Constants.AUTO_FILE_PATH, temp);
+            string json = JsonConvert.SerializeObject(Common.autoConfigList);
+            CommonFunction.WriteFile(Constants.AUTO_FILE_PATH, json);
 
             this.setupDataList();
             // The trading-value list is reloaded so it reflects the new buy list.
@@ -738,14 +736,14 @@ namespace DalmeNo
             }
 
             // 같은 종목이 있으면 제거한 후 다시 추가
-            AutoConfigModel ret = Common.autoConfigList.Find(o => o.종목코드.Equals(inputCode) && o.구분.Equals("제외종목"));
-            if (ret != null) { Common.autoConfigList.Remove(ret); }
+            AutoConfigModel existing = Common.autoConfigList.Find(o => o.종목코드.Equals(inputCode) && o.구분.Equals("제외종목"));
+            if (existing != null) { Common.autoConfigList.Remove(existing); }
 
-            AutoConfigModel ret2 = new AutoConfigModel("제외종목", true, inputCode, inputName);
-            Common.autoConfigList.Add(ret2);
+            AutoConfigModel model = new AutoConfigModel("제외종목", true, inputCode, inputName);
+            Common.autoConfigList.Add(model);
 
-            string temp = JsonConvert.SerializeObject(Common.autoConfigList);
-            CommonFunction.WriteFile(Constants.AUTO_FILE_PATH, temp);
+            string json = JsonConvert.SerializeObject(Common.autoConfigList);
+            CommonFunction.WriteFile(Constants.AUTO_FILE_PATH, json);
 
             this.setupDataList();
         }
@@ -768,14 +766,14 @@ namespace DalmeNo
                 // after that.
                 this.buyMarketDataGridView.Rows.RemoveAt(e.RowIndex);
 
-                int index2 = Common.autoConfigList.FindIndex(s => s.종목코드.Equals(inputCode) && s.구분.Equals("매수종목"));
-                if (index2 != -1)
+                int configIndex = Common.autoConfigList.FindIndex(s => s.종목코드.Equals(inputCode) && s.구분.Equals("매수종목"));
+                if (configIndex != -1)
                 {
-                    Common.autoConfigList.RemoveAt(index2);
+                    Common.autoConfigList.RemoveAt(configIndex);
                 }
 
-                string temp = JsonConvert.SerializeObject(Common.autoConfigList);
-                CommonFunction.WriteFile(Constants.AUTO_FILE_PATH, temp);
+                string json = JsonConvert.SerializeObject(Common.autoConfigList);
+                CommonFunction.WriteFile(Constants.AUTO_FILE_PATH, json);
 
                 for (int i = highMarketDataGridView.RowCount - 1; i >= 0; i--)
                 {
@@ -805,13 +803,13 @@ namespace DalmeNo
                 string inputCode = exceptMarketDataGridView["제외_종목코드", index].Value?.ToString() ?? "";
 
                 this.exceptMarketDataGridView.Rows.RemoveAt(e.RowIndex);
-                int index2 = Common.autoConfigList.FindIndex(s => s.종목코드.Equals(inputCode) && s.구분.Equals("제외종목"));
-                if (index2 != -1)
+                int configIndex = Common.autoConfigList.FindIndex(s => s.종목코드.Equals(inputCode) && s.구분.Equals("제외종목"));
+                if (configIndex != -1)
                 {
-                    Common.autoConfigList.RemoveAt(index2);
+                    Common.autoConfigList.RemoveAt(configIndex);
                 }            
-                string temp = JsonConvert.SerializeObject(Common.autoConfigList);
-                CommonFunction.WriteFile(Constants.AUTO_FILE_PATH, temp);
+                string json = JsonConvert.SerializeObject(Common.autoConfigList);
+                CommonFunction.WriteFile(Constants.AUTO_FILE_PATH, json);
 
                 this.setupDataList();
                 this.getCodeListByMarket();
@@ -824,43 +822,43 @@ namespace DalmeNo
             this.exceptMarketDataGridView.Rows.Clear();
             for (int i = 0; i < Common.autoConfigList.Count; i++)
             {
-                AutoConfigModel std = Common.autoConfigList[i];
+                AutoConfigModel model = Common.autoConfigList[i];
 
-                if ("매수종목".Equals(std.구분))
+                if ("매수종목".Equals(model.구분))
                 {
                     // Each entry is inserted at row 0, so the grids show the config list in
                     // reverse order.
                     this.buyMarketDataGridView.Rows.Insert(0);
-                    this.buyMarketDataGridView["매수_구분", 0].Value = std.구분;
+                    this.buyMarketDataGridView["매수_구분", 0].Value = model.구분;
                     this.buyMarketDataGridView["매수_수정", 0].Value = "수정";
                     this.buyMarketDataGridView["매수_삭제", 0].Value = "삭제";
-                    this.buyMarketDataGridView["매수_종목코드", 0].Value = std.종목코드;
-                    this.buyMarketDataGridView["매수_종목명", 0].Value = std.종목명;
+                    this.buyMarketDataGridView["매수_종목코드", 0].Value = model.종목코드;
+                    this.buyMarketDataGridView["매수_종목명", 0].Value = model.종목명;
                 }
-                else if ("제외종목".Equals(std.구분))
+                else if ("제외종목".Equals(model.구분))
                 {
                     this.exceptMarketDataGridView.Rows.Insert(0);
-                    this.exceptMarketDataGridView["제외_구분", 0].Value = std.구분;
+                    this.exceptMarketDataGridView["제외_구분", 0].Value = model.구분;
                     this.exceptMarketDataGridView["제외_삭제", 0].Value = "삭제";
-                    this.exceptMarketDataGridView["제외_종목코드", 0].Value = std.종목코드;
-                    this.exceptMarketDataGridView["제외_종목명", 0].Value = std.종목명;
+                    this.exceptMarketDataGridView["제외_종목코드", 0].Value = model.종목코드;
+                    this.exceptMarketDataGridView["제외_종목명", 0].Value = model.종목명;
                 }
             }
         }
 
         private void loadAutoConfig()
         {
-            string json1 = CommonFunction.ReadFile(Constants.AUTO_FILE_PATH);
-            if (!string.IsNullOrEmpty(json1))
+            string json = CommonFunction.ReadFile(Constants.AUTO_FILE_PATH);
+            if (!string.IsNullOrEmpty(json))
             {
-                AutoConfigModel[] list99 = JsonConvert.DeserializeObject<AutoConfigModel[]>(json1);
+                AutoConfigModel[] list = JsonConvert.DeserializeObject<AutoConfigModel[]>(json);
 
-                for (int i = 0; i < list99.Length; i++)
+                for (int i = 0; i < list.Length; i++)
                 {
                     // Entries are rebuilt from the file with the flag always set to true. An empty
                     // or missing file leaves the list unchanged.
-                    AutoConfigModel tempModel = new AutoConfigModel(list99[i].구분, true, list99[i].종목코드, list99[i].종목명);
-                    Common.autoConfigList.Add(tempModel);
+                    AutoConfigModel model = new AutoConfigModel(list[i].구분, true, list[i].종목코드, list[i].종목명);
+                    Common.autoConfigList.Add(model);
                 }
             }
         }
