@@ -1,4 +1,4 @@
-// Stand-ins for the program's outside servers, all on one loopback port (issue 7, wire contract in API.md):
+// Stand-ins for the program's outside servers, all on one loopback port:
 // Exchange.cs + ExchangeSockets.cs + Jwt.cs = Upbit, Telegram.cs, Relay.cs, Licence.cs (licence + version).
 // Usage: Stubs <state.json> --urls http://127.0.0.1:PORT
 using System.Net;
