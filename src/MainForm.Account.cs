@@ -376,10 +376,10 @@ namespace DalmeNo
                         }
 
                         // 매도제외 종목 표시
-                        AutoConfigModel ExceptItem = Common.autoConfigList.Find(o => o.구분.Equals("매도제외") && o.종목코드.Equals(종목코드));
+                        AutoConfigModel exceptItem = Common.autoConfigList.Find(o => o.구분.Equals("매도제외") && o.종목코드.Equals(종목코드));
                         // Only true is set here. A row that is already marked stays marked even
                         // after the exclusion entry is removed.
-                        if (ExceptItem != null)
+                        if (exceptItem != null)
                         {
                             stockDataGridView["잔고_매도제외", idx].Value = true;
                         }

@@ -90,9 +90,6 @@ namespace DalmeNo
                 {
                     logAction = "매수";
                 }
-                string uuid = myOrder.uuid;
-                string action = myOrder.ask_bid;
-                string stream_type = myOrder.stream_type;
                 string price = myOrder.price;
                 string volume = myOrder.volume;
                 // A missing volume or price becomes "0". Such events then fail the positive check
@@ -107,7 +104,7 @@ namespace DalmeNo
                 }
                 double dVolume = double.Parse(volume);
                 double dPrice = double.Parse(price);
-                double dBuyPrice = dPrice * dVolume;
+                double dAmount = dPrice * dVolume;
                 Console.WriteLine("[체결]" + market + ":" + marketName + ":" + dPrice.ToString() + ":" + dVolume.ToString());
                 // Only events with a positive quantity and price are logged as fills, and only
                 // these trigger a balance refresh.
@@ -121,7 +118,7 @@ namespace DalmeNo
                     }
                     // The total amount is price times quantity. For example, 50,000,000 × 0.002 =
                     // 100,000.
-                    insertAutoDataGridView(logAction + "체결", myOrder.code, getMarketName(myOrder.code), dPrice, (decimal)dVolume, dBuyPrice);
+                    insertAutoDataGridView(logAction + "체결", myOrder.code, getMarketName(myOrder.code), dPrice, (decimal)dVolume, dAmount);
                     requestAccount();
                     requestAccount2();
                 }
