@@ -420,12 +420,12 @@ namespace DalmeNo
                                     double stopRate = (double)stopProfitNumericUpDown3.Value;
 
                                     Object targetRateLossObj = stockDataGridView["잔고_목표수익율손실", i].Value;
-                                    Object stopRateObj = stockDataGridView["잔고_스탑기준율손실", i].Value;
+                                    Object stopBaseRateObj = stockDataGridView["잔고_스탑기준율손실", i].Value;
                                     // A missing or empty low means loss trailing is not armed for
                                     // this item. A stored low of exactly 0 is also read as not
                                     // armed.
                                     double targetRateLoss = (targetRateLossObj == null || string.IsNullOrEmpty(targetRateLossObj.ToString())) ? 0 : double.Parse(targetRateLossObj.ToString());
-                                    double stopBaseRate = (stopRateObj == null || string.IsNullOrEmpty(stopRateObj.ToString())) ? 0 : double.Parse(stopRateObj.ToString());
+                                    double stopBaseRate = (stopBaseRateObj == null || string.IsNullOrEmpty(stopBaseRateObj.ToString())) ? 0 : double.Parse(stopBaseRateObj.ToString());
 
 
                                     // 스탑기준율과 트레일링 등록여부로 포함
